@@ -1,0 +1,9 @@
+namespace GalroRia.Common.Enums {
+    /// <summary>
+    /// READONLY is 0, so it is the default value.
+    /// </summary>
+    public enum Mode {
+        READONLY,
+        NORMAL
+    }
+}

@@ -1,0 +1,16 @@
+namespace GalroRia.Common.Types {
+    /// <summary>
+    /// One entry per File menu action.
+    /// </summary>
+    public enum FileCommands {
+        New,
+        Open,
+        Close,
+        Save,
+        SaveAs,
+        Properties,
+        Print,
+        MRU,
+        Exit
+    }
+}
