@@ -7,7 +7,7 @@ namespace GalroRia.ConfigurationManager
     /// Process-wide registry of profiles keyed by trimmed path; the private constructor makes
     /// Default the only instance.
     /// </summary>
-    public class Configuration
+    public class Configuration : IConfigurationManager
     {
         private Configuration() { }
 

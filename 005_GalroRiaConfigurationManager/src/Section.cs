@@ -61,6 +61,7 @@ namespace GalroRia.ConfigurationManager
     public enum ConfigType
     {
         INI_PROFILE,
-        XML_PROFILE
+        XML_PROFILE,
+        INI = INI_PROFILE, IniFileType = INI_PROFILE, Profile = INI_PROFILE
     }
 }
