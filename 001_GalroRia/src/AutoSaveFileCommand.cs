@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using GalroRia.Common;
-using GalroRia.Common.Linq;
+using GalroRia.Data;
 
 namespace GalroRia
 {

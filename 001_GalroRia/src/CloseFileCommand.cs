@@ -4,7 +4,6 @@ using System.IO;
 //WCF Usings
 using GalroRia.Common;
 using GalroRia.Data;
-using GalroRia.Common.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GalroRia.ResourceManager;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GalroRia.Common;
 using GalroRia.Data;
-using GalroRia.Common.Linq;
 
 namespace GalroRia
 {

@@ -1,7 +1,6 @@
 using System;
 using GalroRia.Common;
 using GalroRia.Data;
-using GalroRia.Common.Linq;
 using System.Collections.Generic;
 
 namespace GalroRia

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using GalroRia.Data;
 using GalroRia.Common;
-using GalroRia.Common.Linq;
 using System.Collections.Generic;
 
 namespace GalroRia

@@ -6,7 +6,6 @@ using GalroRia.ResourceManager;
 using GalroRia.Event_Handlers;
 using GalroRia.EventHandlers;
 using System.Windows.Forms;
-using GalroRia.Data.Drawing;
 using System.IO;
 
 namespace GalroRia

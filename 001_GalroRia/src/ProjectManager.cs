@@ -215,13 +215,13 @@ using GalroRia.Common.Types;
                                 slaveComponent = (StandardComponent) ((Accessory) attachedComponent).Parent;
                                 // Accessory and optional unit properties are looked up under the
                                 // parent controller's type, then by the unit's own TypeNo.
-                                ConfigurationManager.Default.GetStandardComponentProperties(slaveComponent.ComponentType, out properties);
+                                GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(slaveComponent.ComponentType, out properties);
                                 properties.GetAccessoryProperty(((Accessory) attachedComponent).TypeNo, out stdCompProperty);
                             }
                             else if (attachedComponent is OptionalUnit)
                             {
                                 slaveComponent = (StandardComponent) ((OptionalUnit) attachedComponent).Parent;
-                                ConfigurationManager.Default.GetStandardComponentProperties(slaveComponent.ComponentType, out properties);
+                                GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(slaveComponent.ComponentType, out properties);
                                 properties.GetOptionalUnitProperty(((OptionalUnit) attachedComponent).TypeNo, out stdCompProperty);
                             }
                             else

@@ -1,6 +1,5 @@
 namespace GalroRia
 {
-    using ErrorCheckManager;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

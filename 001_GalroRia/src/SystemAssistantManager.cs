@@ -5,7 +5,7 @@ using GalroRia.EventHandlers;
 using GalroRia.Drawing.Interfaces;
 using GalroRia.Common;
 using GalroRia.Drawing;
-using GalroRia.SystemAssistant.Dialog;
+using GalroRia.Data;
 
 namespace GalroRia
 {

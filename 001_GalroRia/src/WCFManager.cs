@@ -20,7 +20,6 @@ using GalroRia.Command;
 using GalroRia.Drawing;
 using GalroRia.Drawing.Interfaces;
 using GalroRia.Drawing.DrawObjects;
-using GalroRia.Drawing.DataComponents;
 
 using GalroRia.Common;
 using GalroRia.Common.Types;
@@ -29,6 +28,7 @@ using GalroRia.ContextMenuHandlers;
 using GalroRia.ConfigurationManager;
 using GalroRia.ConfigurationManagement;
 using GalroRia.ConfigurationManagement.ConfigurationDataObjects;
+using AvailablePortSettings = GalroRia.ConfigurationManagement.ConfigurationDataObjects.AvailablePortSettings;
 
 using GalroRia.EventHandlers;
 
@@ -38,7 +38,6 @@ using GalroRia.Windows;
 using Common;
 
 using TCE;
-using TCE.ICore.Interfaces;
 
 using DevComponents.AdvTree;
 
@@ -4155,6 +4154,54 @@ namespace GalroRia
             CommunicationManager.CommunicationManager.Default.SaveTagFile();
           
             enableWCFRaisingEvents = true;
+        }
+
+        /// <summary>
+        /// Adds the load record of the power supply drawn by drawComp: every standard component a
+        /// power cable joins to it, with the electricity consumption of its unit, and the total
+        /// against the supply's capacity. An overloaded supply sets isPowerSupplyOverloaded.
+        /// </summary>
+        private void CheckPowerSupply(IDrawComponent drawComp)
+        {
+            StandardComponent powerSupply = (StandardComponent)drawComp.GetComponent();
+            PowerSupplyComponent record = new PowerSupplyComponent();
+            record.ComponentName = powerSupply.Name;
+            record.PowerSupplyElectricCapecity = GetUnitProperty(powerSupply).ElectricalCapacity;
+            float total = 0;
+            foreach (Port port in powerSupply.Ports)
+            {
+                CableComponent cable = documentManager.GetComponent(port.CableComponentName) as CableComponent;
+                if (cable == null || cable.NetworkType != NETWORK.POWERCABLE)
+                {
+                    continue;
+                }
+                foreach (string name in cable.AttachedComponents)
+                {
+                    StandardComponent consumer = documentManager.GetComponent(name) as StandardComponent;
+                    if (consumer != null && consumer != powerSupply)
+                    {
+                        PowerSupplyConnectedComponent connected = new PowerSupplyConnectedComponent();
+                        connected.ComponentName = consumer.Name;
+                        float consumption = GetUnitProperty(consumer).ElectricityConsumption;
+                        connected.ElectricConsumption = consumption.ToString();
+                        record.ConnectedComponents.Add(connected);
+                        total += consumption;
+                    }
+                }
+            }
+            record.TotalElectricConsumption = total.ToString();
+            record.isOverLoaded = total > record.PowerSupplyElectricCapecity;
+            isPowerSupplyOverloaded |= record.isOverLoaded;
+            PowerSupplies.Add(record);
+        }
+
+        private static ComponentProperty GetUnitProperty(StandardComponent component)
+        {
+            ComponentProperties componentProperties;
+            IProperty unitProperty;
+            GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(component.ComponentType, out componentProperties);
+            componentProperties.GetUnitProperty(component.TypeNo, out unitProperty);
+            return (ComponentProperty)unitProperty;
         }
 
         /// <summary>

@@ -13,28 +13,12 @@ using GalroRia.Common;
 using GalroRia.Common.Types;
 using System.Diagnostics;
 using GalroRia.CommunicationManager;
-using GalroRia.Common.Properties;
 using DevComponents.AdvTree;
-using GalroRia.CrystalReport;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.Shared;
 using GalroRia.Common.Enums;
 using System.Security;
-using GalroRia.Common.Messages;
-using Sistemas.Printing;
 using GalroRia.ConfigurationManagement;
 using GalroRia.ResourceManager;
 using GalroRia.ConfigurationManager;
-using GalroRia.UserSecurity;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
-using TCE;
-using GalroRia.Common.ErrorMessage;
-using GalroRia.UpdateManager;
-using GalroRia.DrawingManager;
-using GalroRia.CommunicationManager.Adapter;
-using GalroRia.Common.Varistar;
 #endregion
 
 namespace GalroRia
@@ -428,7 +412,7 @@ namespace GalroRia
         /// <param name="systemConfigurationName"></param>
         /// <param name="componentList"></param>
         /// <param name="progrmaFiles"></param>
-        public void Update(string systemConfigurationName, List<IComponent> componentList, List<string> progrmaFiles)
+        public void Update(string systemConfigurationName, List<GalroRia.Common.IComponent> componentList, List<string> progrmaFiles)
         {
             try
             {
@@ -686,7 +670,7 @@ namespace GalroRia
             wcfManager.OpenFile(string.Empty);
         }
 
-        public void UpdateForm(Types.FileCommands Command, bool value)
+        public void UpdateForm(FileCommands Command, bool value)
         {
             try
             {

@@ -19,26 +19,6 @@ namespace GalroRia
 {
     public partial class frmWCFMain : DevComponents.DotNetBar.Office2007RibbonForm, IObserver, IMRUObserver, IDisposable
     {
-        private WCFManager wcfManager;
-        public Command CommandZoom;
-        private int hScrollValue;
-        private int vScrollValue;
-        private string[] Arguments;
-        private TreeView trvProgramManager;
-        private GalroRia.Drawing.DrawingManager DrawingManager;
-        private SideBar sideBarComponentList;
-        public TCE.Controls.TCEContainer TCEContainer;
-        private Office2007StartButton office2007StartButton1;
-        public ButtonItem mnuFileBtnNew;
-        private VScrollBarAdv vScrollBarAdv1;
-        private DevComponents.DotNetBar.ScrollBar.HScrollBarAdv hScrollBarAdv1;
-        private ItemContainer mruFileContainer;
-        private ItemContainer newSystemConfigurationContainer;
-        public CheckBoxItem chkViewSysCfgTypeNo;
-        public ListViewEx errorListView;
-        public ButtonItem btnShowCRWWindow;
-        public DockContainerItem crwdockContainerItem;
-        public DevComponents.AdvTree.AdvTree treeElectricityConsumption;
 
         /// <summary>
         /// Saves the current scroll positions into hScrollValue and vScrollValue before resetting

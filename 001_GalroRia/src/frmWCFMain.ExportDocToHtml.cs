@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using GalroRia.Common;
 using GalroRia.Data;
-using GalroRia.Reports;
 
 namespace GalroRia
 {
@@ -17,9 +16,5 @@ namespace GalroRia
     /// </remarks>
     public partial class frmWCFMain : DevComponents.DotNetBar.Office2007RibbonForm, IDisposable, IObserver, IMRUObserver
     {
-        /// <summary>
-        /// Takes no arguments and returns nothing, matching the call that closes the splash screen.
-        /// </summary>
-        private delegate void closeSplashScreen();
     }
 }

@@ -24,7 +24,6 @@ namespace GalroRia
     {
         public delegate void closeSplashScreen();
 
-        private System.ComponentModel.IContainer components;
 		private DevComponents.DotNetBar.DotNetBarManager wcfBarManager;
         private DevComponents.DotNetBar.DockSite wcfErrorListDockSite;
         public DevComponents.DotNetBar.DockSite wcfProgramManagerDockSite;

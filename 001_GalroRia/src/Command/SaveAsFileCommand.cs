@@ -1,6 +1,5 @@
 namespace GalroRia.Command
 {
-    using ErrorCheckManager;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
@@ -132,7 +131,7 @@ namespace GalroRia.Command
                     }
                 }
                 // void the duplicated TAG file created when default Tag file can not be generated properly was SaveAs for the first time  
-                CommunicationManager.Default.SaveTagFile();
+                CommunicationManager.CommunicationManager.Default.SaveTagFile();
                 // The program files are written to the new location before the old configuration
                 // file is deleted and the document is saved.
                 wcfManager.SaveAsProgramFile(saveDialog.FileName);

@@ -2,7 +2,6 @@ using System;
 using GalroRia.Common;
 using GalroRia;
 using GalroRia.Data;
-using GalroRia.Common.Linq;
 
 namespace GalroRia.Drawing
 {

@@ -3,7 +3,6 @@ using GalroRia.Event_Handlers;
 using GalroRia.Common;
 using GalroRia.Data;
 using GalroRia.Common.Types;
-using GalroRia.Data.Drawing;
 
 namespace GalroRia.Drawing
 {

@@ -2003,6 +2003,14 @@ namespace GalroRia.EventHandlers
         #endregion Additional Methods    
 
         /// <summary>
+        /// The values RESULT takes.
+        /// </summary>
+        public static class STATECODE
+        {
+            public const string NONE = "NONE", CANCEL = "CANCEL", NEXT = "NEXT", PREVIOUS = "PREVIOUS";
+        }
+
+        /// <summary>
         /// Up/Down action
         /// </summary>
         public enum UpDownAction

@@ -35,7 +35,7 @@ namespace GalroRia.EventHandlers
         /// 
         /// </summary>
         /// <param name="component"></param>
-        public EditTextComponentDialogEventHandler(IComponent component)
+        public EditTextComponentDialogEventHandler(GalroRia.Common.IComponent component)
         {
             this.selectedComponent = (TextComponent)component;
             this.ValidateSelectedComponent = (TextComponent)component.Clone();

@@ -6,7 +6,6 @@ using GalroRia.Common.Factory;
 using GalroRia.ResourceManager.Dialogs.en_US;
 using System.Windows.Forms;
 using GalroRia.Drawing.Interfaces;
-using GalroRia.Drawing.Drawings;
 using GalroRia.Drawing;
 using System.Drawing;
 using GalroRia.ResourceManager;

@@ -1029,7 +1029,7 @@ namespace GalroRia.Event_Handlers
         {
             try
             {
-                foreach (Section section in rpt.ReportDefinition.Sections)
+                foreach (CrystalDecisions.CrystalReports.Engine.Section section in rpt.ReportDefinition.Sections)
                 {
                     if (section.SectionFormat.EnableSuppress == false)
                     {

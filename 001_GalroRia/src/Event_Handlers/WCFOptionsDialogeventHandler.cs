@@ -10,7 +10,6 @@ using GalroRia.ConfigurationManager;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using GalroRia.Common.Factory.Elements;
 using GalroRia.Data;
 
 namespace GalroRia.Event_Handlers

@@ -11,7 +11,6 @@ using System.Windows.Forms.VisualStyles;
 using GalroRia.Data;
 using GalroRia.Common;
 using TCE.ICore;
-using TCE.Windows;
 using TCE;
 using GalroRia.ConfigurationManagement;
 using GalroRia.ResourceManager;
