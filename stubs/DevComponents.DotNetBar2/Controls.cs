@@ -157,15 +157,16 @@ namespace DevComponents.DotNetBar
 
     public class DockSite : Control
     {
+        static bool Shown(Control c) { return c is Bar ? ((Bar)c).Wanted : c.Visible; }
         public DocumentDockContainer DocumentDockContainer { get; set; }
         public void RecalcLayout() { PerformLayout(); }
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
             int n = 0, y = 0;
-            foreach (Control c in Controls) if (c.Visible) n++;
+            foreach (Control c in Controls) if (Shown(c)) n++;
             foreach (Control c in Controls)
-                if (c.Visible)
+                if (Shown(c))
                 {
                     int h = ClientSize.Height / n;
                     c.SetBounds(0, y, ClientSize.Width, h);
@@ -178,8 +179,9 @@ namespace DevComponents.DotNetBar
     {
         readonly ToolStrip strip = ItemView.NewStrip(DockStyle.Fill);
         readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
-        readonly Button close = new Button { Text = "x", Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat };
+        readonly Button close = new Button { Text = "x", Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
         bool pending;
+        internal bool Wanted = true;
         public Bar()
         {
             Items = new SubItemsCollection(this);
@@ -223,10 +225,11 @@ namespace DevComponents.DotNetBar
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != strip && e.Control != caption) e.Control.BringToFront(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ((IItemHost)this).ItemsChanged(); }
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void SetVisibleCore(bool value)
         {
-            base.OnVisibleChanged(e);
-            if (Visible && AutoHide && AutoHideDisplay != null) AutoHideDisplay(this, new AutoHideDisplayEventArgs());
+            Wanted = value;
+            base.SetVisibleCore(value);
+            if (value && AutoHide && AutoHideDisplay != null) AutoHideDisplay(this, new AutoHideDisplayEventArgs());
         }
         void IItemHost.ItemsChanged() { ItemView.Schedule(this, ref pending, Rebuild); }
         void Rebuild()
