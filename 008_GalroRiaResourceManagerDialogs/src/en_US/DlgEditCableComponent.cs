@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using LibXmlComponents;
 
 namespace GalroRia.ResourceManager.Dialogs.en_US
 {
