@@ -12,7 +12,8 @@ namespace GalroRia.Common
         WARNING = 0x04,
         ERROR = 0x08,
         FATAL = 0x10,
-        ALL = 0x20
+        ALL = 0x20,
+        Error = ERROR, EXCEPTION = ERROR, Fatal = FATAL, CRITICAL = FATAL, VERBOSE = DEBUG, WARN = WARNING
     };
 
     public enum LOGGERS

@@ -15,20 +15,26 @@ namespace GalroRia.Common
             ERROR,
             INFO,
             QUESTION,
-            EXCLAMATION
+            EXCLAMATION,
+            None,
+            INFORMATION = INFO, MESSAGEBOXINFORMATION = INFO, INFORM = INFO, MSGINFORMATION = INFO, MSGBOX_CODE_INFORMATION = INFO,
+            Error = ERROR, MSGEXCLAMATION = EXCLAMATION, MSGBOX_CODE_EXCLAMATION = EXCLAMATION
         }
         public enum BUTTON
         {
             OK,
             OKCancel,
             YesNo,
-            YesNoCancel
+            YesNoCancel,
+            YESNO = YesNo, YESNOCANCEL = YesNoCancel, OKCANCEL = OKCancel, YESCANCEL = OKCancel, AllowOk = OK, Button_OK = OK
         }
         public enum DEFAULTBUTTON
         {
             Button1,
             Button2,
-            Button3
+            Button3,
+            BUTTON0 = Button1, BUTTON1 = Button1, First = Button1, FIRSTBUTTON = Button1, DEFAULT = Button1, DEFAPPLMODAL = Button1,
+            BUTTON2 = Button2
         }
 
         /// <summary>
@@ -111,6 +117,8 @@ namespace GalroRia.Common
                     {
                         return MessageBoxIcon.Exclamation;
                     }
+                case CODE.None:
+                    return MessageBoxIcon.None;
                 // Reached only by casting an int that no CODE member has.
                 default:
                     {

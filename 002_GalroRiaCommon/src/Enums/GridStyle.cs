@@ -4,6 +4,7 @@ namespace GalroRia.Common.Enums {
     /// </summary>
     public enum GridStyle {
         Grid = 1,
-        Line
+        Line,
+        Dot = Grid, Dotted = Grid, CheckGrid = Line
     }
 }

@@ -4,6 +4,8 @@ namespace GalroRia.Common.Enums {
     /// </summary>
     public enum Mode {
         READONLY,
-        NORMAL
+        NORMAL,
+        ReadOnly = READONLY, Display = READONLY,
+        ReadWrite = NORMAL, READWRITE = NORMAL, Edit_Mode = NORMAL, RECOVER = NORMAL, Window = NORMAL
     }
 }

@@ -11,5 +11,7 @@ namespace GalroRia.Common.Types
         TCE,
         ThirdPartyApplications,
         None,
+        WINDLDR, NV2, GALRORIA, NV, LDR, NVS, INTEGREX, HGExe, HGCompExe, PLCExe,
+        TempProgram = ThirdPartyApplications, NONE = None, NotDefined = None,
     }
 }

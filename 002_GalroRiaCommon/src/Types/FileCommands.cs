@@ -11,6 +11,7 @@ namespace GalroRia.Common.Types {
         Properties,
         Print,
         MRU,
-        Exit
+        Exit,
+        NEW = New, NewWCF = New, CloseWCF = Close, OPEN = Open, OpenWCF = Open, OpenFileCommand = Open
     }
 }

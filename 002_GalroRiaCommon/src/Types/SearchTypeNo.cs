@@ -4,6 +4,7 @@ namespace GalroRia.Common.Types {
     /// </summary>
     public enum SearchTypeNo {
         Accessory = 1,
-        OptionalUnit = 2
+        OptionalUnit = 2,
+        ACCESSORIES = Accessory, OPTIONALUNITS = OptionalUnit
     }
 }
