@@ -102,10 +102,20 @@ namespace DevComponents.DotNetBar
         public eOrientation LayoutOrientation { get; set; }
         public string LicenseKey { get; set; }
         public bool ThemeAware { get; set; }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != strip) e.Control.BringToFront(); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!BackgroundStyle.BackColor.IsEmpty) BackColor = BackgroundStyle.BackColor;
+            Rebuild();
+        }
         void IItemHost.ItemsChanged() { ItemView.Schedule(this, ref pending, Rebuild); }
-        void Rebuild() { pending = false; ItemView.Rebuild(strip, Items); }
+        void Rebuild()
+        {
+            pending = false;
+            strip.Visible = Items.Count > 0;
+            strip.Dock = Controls.Count > 1 ? DockStyle.Left : DockStyle.Fill;
+            ItemView.Rebuild(strip, Items);
+        }
     }
 
     public class TabsCollection : Collection<TabItem>
@@ -133,10 +143,11 @@ namespace DevComponents.DotNetBar
         public void EndInit() { }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != strip) e.Control.BringToFront(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+        int Current { get { return selected >= 0 && selected < Tabs.Count ? selected : 0; } }
         internal void TabsChanged()
         {
             for (int i = 0; i < Tabs.Count; i++)
-                if (Tabs[i].AttachedControl != null) Tabs[i].AttachedControl.Visible = i == selected;
+                if (Tabs[i].AttachedControl != null) Tabs[i].AttachedControl.Visible = i == Current;
             ItemView.Schedule(this, ref pending, Rebuild);
         }
         void Rebuild()
@@ -147,10 +158,10 @@ namespace DevComponents.DotNetBar
             {
                 TabItem t = Tabs[i];
                 int index = i;
-                ToolStripButton b = new ToolStripButton(t.Text) { Available = t.Visible, Checked = i == selected };
+                ToolStripButton b = new ToolStripButton(t.Text) { Available = t.Visible, Checked = i == Current };
                 b.Click += (s, e) => { SelectedTabIndex = index; t.OnClick(); };
                 strip.Items.Add(b);
-                if (t.AttachedControl != null) t.AttachedControl.Visible = i == selected;
+                if (t.AttachedControl != null) t.AttachedControl.Visible = i == Current;
             }
         }
     }
