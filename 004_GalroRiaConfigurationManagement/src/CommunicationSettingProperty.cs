@@ -1,7 +1,6 @@
 using System;
 using GalroRia.Common;
 using System.Collections.Generic;
-using GalroRia.ConfigurationManager.CommunicationOptions;
 
 namespace GalroRia.ConfigurationManagement
 {

@@ -4,15 +4,12 @@ using GalroRia.ConfigurationManager;
 using GalroRia.ResourceManager;
 using System.Xml;
 using System.Drawing;
-using GalroRia.ConfigurationManagement.ConfigurationDataObjects.ComponentsConfiguration;
-using GalroRia.ConfigurationManagement.ConfigurationDataObjects.CableComponentConfiguration;
 using GalroRia.ConfigurationManagement.ConfigurationDataObjects.AvailablePortSettings;
 using GalroRia.Common.Serialization;
 using GalroRia.Common;
 using GalroRia.Common.Enums;
 using System.Collections;
 using GalroRia.Common.Types;
-using GalroRia.ConfigurationManagement.ConfigurationDataObjects.ConnectionProperties;
 using System.IO;
 
 namespace GalroRia.ConfigurationManagement
