@@ -182,7 +182,6 @@ namespace GalroRia.Data
             if (!activeDocument.GetSaveFolder().StartsWith("\\"))
             {
                 System.IO.DriveInfo driveInfo = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(activeDocument.GetSaveFolder()));
-                int status = GetFileAttributesA(System.IO.Path.GetFullPath(activeDocument.GetSaveFolder()));
 
                 if (!driveInfo.IsReady)
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GalroRia.Common;
-using GalroRia.ConfigurationManager.Common;
 using System.Windows.Forms;
 using GalroRia.ResourceManager;
 

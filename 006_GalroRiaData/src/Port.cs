@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Drawing;
-using GalroRia.ConfigurationManager.Common;
 using System.Windows.Forms;
 using GalroRia.Common;
 

@@ -13,6 +13,8 @@ using GalroRia.ConfigurationManagement;
 
 namespace GalroRia.Data
 {
+    using ConfigurationManager = GalroRia.ConfigurationManagement.ConfigurationManager;
+
     /// <summary>
     /// Represents standard component object.
     /// </summary>
@@ -507,6 +509,116 @@ namespace GalroRia.Data
             catch (Exception ex)
             {                
             }            
+        }
+
+        /// <summary>
+        /// Reads what CreateXMLStructure writes, then takes the unit's property from the catalogue.
+        /// </summary>
+        /// <param name="xmlNode">component node.</param>
+        public override void DeSerialize(XMLNode xmlNode)
+        {
+            try
+            {
+                this.Name = Convert.ToString(xmlNode.FindElement("Name").ElementValue);
+                this.ObjectType = Convert.ToString(xmlNode.FindElement("ObjectType").ElementValue);
+                this.StartXCoordinate = Convert.ToInt32(xmlNode.FindElement("StartXCoordinate").ElementValue);
+                this.StartYCoordinate = Convert.ToInt32(xmlNode.FindElement("StartYCoordinate").ElementValue);
+                this.Height = Convert.ToInt32(xmlNode.FindElement("Height").ElementValue);
+                this.Width = Convert.ToInt32(xmlNode.FindElement("Width").ElementValue);
+                this.ComponentType = Convert.ToString(xmlNode.FindElement("ComponentType").ElementValue);
+                this.TypeNo = Convert.ToString(xmlNode.FindElement("TypeNo").ElementValue);
+                this.Model = Convert.ToString(xmlNode.FindElement("Model").ElementValue);
+                this.ImageName = Convert.ToString(xmlNode.FindElement("ImageName").ElementValue);
+                this.OtherTypeNo = Convert.ToString(xmlNode.FindElement("OtherTypeNo").ElementValue);
+                this.ProgramFileName = Convert.ToString(xmlNode.FindElement("ProgramFileName").ElementValue);
+                this.IsModified = Convert.ToBoolean(xmlNode.FindElement("IsModified").ElementValue);
+                this.Comment = Convert.ToString(xmlNode.FindElement("Comment").ElementValue).Replace("ﾑ", "\n");
+
+                foreach (XMLNode node in xmlNode.FindNode("ProgramFiles").Nodes.Values)
+                {
+                    ProgramFile programFile = new ProgramFile(Convert.ToString(node.FindElement("Name").ElementValue));
+                    programFile.TagFileName = Convert.ToString(node.FindElement("TagFileName").ElementValue);
+                    programFile.XRefFileName = Convert.ToString(node.FindElement("XRefFileName").ElementValue);
+                    programFile.HostPLCName = Convert.ToString(node.FindElement("HostPLCName").ElementValue);
+                    programFile.Section = Convert.ToString(node.FindElement("Section").ElementValue);
+                    programFile.Type = Convert.ToInt32(node.FindElement("Type").ElementValue);
+                    programFiles.Add(programFile);
+                }
+                foreach (XMLNode node in xmlNode.FindNode("OptionalUnits").Nodes.Values)
+                    optionalUnits.Add(Read(new OptionalUnit(), node));
+                foreach (XMLNode node in xmlNode.FindNode("Accessories").Nodes.Values)
+                    accessories.Add(Read(new Accessory(), node));
+                foreach (XMLNode node in xmlNode.FindNode("Ports").Nodes.Values)
+                    Ports.Add(Read(new Port(), node));
+                foreach (XMLNode node in xmlNode.FindNode("Connectors").Nodes.Values)
+                {
+                    Connector connector = new Connector();
+                    connector.DeSerialize(node);
+                    Connectors.Add(connector);
+                }
+
+                SetCatalogueProperty();
+            }
+            catch (Exception ex)
+            {
+                Logger.Default.Log(ex);
+            }
+        }
+
+        private static T Read<T>(T item, XMLNode node) where T : IXMLSerialize
+        {
+            item.DeSerialize(node);
+            return item;
+        }
+
+        /// <summary>
+        /// Gives a newly placed component the type number last chosen for its type (kept in the
+        /// ini file by the edit dialog), else the first unit of the catalogue, with that unit's
+        /// ports and connectors at the component's position.
+        /// </summary>
+        public void SetDefaultProperty()
+        {
+            string type = ComponentType.Replace(" ", "").ToUpper();
+            GalroRia.ConfigurationManager.IProfile profile = GalroRia.ConfigurationManager.Configuration.Default.Profiles[MultiLanguage.Default.GetMLString("GalroRia.ini")];
+            TypeNo = profile.GetValue(ConstantStrings.COMPONENT_DEFUALT_TYPE_NO, type, string.Empty);
+            if (TypeNo.ToUpper() == ApplicationConstant.OTHERS)
+                OtherTypeNo = profile.GetValue(ConstantStrings.COMPONENT_DEFUALT_OTHER_TYPE_NO, type, string.Empty);
+
+            if (SetCatalogueProperty() == null)
+            {
+                foreach (IProperty unit in standardComponentProperties.Units.Values)
+                {
+                    TypeNo = unit.TypeNo;
+                    OtherTypeNo = string.Empty;
+                    SetCatalogueProperty();
+                    break;
+                }
+            }
+            if (Property is ComponentProperty)
+                Model = ((ComponentProperty)Property).Model;
+            SetPortInformation(Property);
+            SetConnectorInformation(Property);
+        }
+
+        /// <summary>
+        /// Takes the unit of TypeNo (for OTHERS the other unit of OtherTypeNo) from the catalogue
+        /// as the component's property; returns null when the catalogue has none.
+        /// </summary>
+        private IProperty SetCatalogueProperty()
+        {
+            IProperty property;
+            ConfigurationManager.Default.GetStandardComponentProperties(ComponentType, out standardComponentProperties);
+            if (string.Compare(TypeNo, ApplicationConstant.OTHERS, true) == 0)
+                standardComponentProperties.GetOtherUnitProperty(OtherTypeNo, out property);
+            else
+                standardComponentProperties.GetUnitProperty(TypeNo, out property);
+            if (property != null)
+            {
+                Property = (Property)property;
+                if (property is ComponentProperty)
+                    OIType = ((ComponentProperty)property).OIType;
+            }
+            return property;
         }
         #endregion
 
