@@ -54,6 +54,11 @@ namespace DevComponents.Editors
         public int MaxValue { get { return (int)Maximum; } set { Maximum = value; } }
         public bool ShowUpDown { get; set; }
     }
+
+    public class IpAddressInput : TextBox
+    {
+        public string Value { get { return Text; } set { Text = value; } }
+    }
 }
 
 namespace DevComponents.DotNetBar.Ribbon
