@@ -7,6 +7,7 @@ namespace GalroRia.Data.Enums
     {
         InValid,
         Valid,
-        Cancel
+        Cancel,
+        Cancelled = Cancel, Error = InValid, Success = Valid
     }
 }
