@@ -21,5 +21,21 @@ namespace GalroRia
             title.Text = Application.ProductName;
             Controls.Add(title);
         }
+
+        /// <summary>
+        /// The main window aborts the splash thread before closing the form; the form is disposed
+        /// as the thread unwinds, so its window goes with the thread.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            try
+            {
+                return base.ShowDialog();
+            }
+            finally
+            {
+                Dispose();
+            }
+        }
     }
 }

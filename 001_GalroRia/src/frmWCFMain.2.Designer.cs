@@ -2172,7 +2172,6 @@ namespace GalroRia
             this.AllowDrop = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(1148, 540);
             this.Controls.Add(this.dockSite1);
             this.Controls.Add(this.wcfErrorListDockSite);

@@ -131,7 +131,7 @@ namespace GalroRia.Command
                     }
                 }
                 // void the duplicated TAG file created when default Tag file can not be generated properly was SaveAs for the first time  
-                CommunicationManager.CommunicationManager.Default.SaveTagFile();
+                CommunicationManager.Default.SaveTagFile();
                 // The program files are written to the new location before the old configuration
                 // file is deleted and the document is saved.
                 wcfManager.SaveAsProgramFile(saveDialog.FileName);

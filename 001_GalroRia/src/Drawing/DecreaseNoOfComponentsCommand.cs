@@ -87,6 +87,6 @@ namespace GalroRia.Drawing
 
         public void SetComponent(GalroRia.Common.DataComponents<GalroRia.Common.IComponent> components) { }
 
-        public void SetState(IPort port) { throw new Exception("The method or operation is not implemented."); }
+        public void SetState(IPort port) { throw new System.Exception("The method or operation is not implemented."); }
     }
 }

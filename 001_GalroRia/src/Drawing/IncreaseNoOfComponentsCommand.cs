@@ -63,7 +63,7 @@ namespace GalroRia.Drawing
 		public void SetState(IPort port)
 		{
 			// Callers must use the component overload, since this one always throws.
-			throw new Exception("The method or operation is not implemented.");
+			throw new System.Exception("The method or operation is not implemented.");
 		}
 	}
 }

@@ -167,8 +167,8 @@ namespace GalroRia.Windows
                             // Large and small images are always added in pairs, so one index
                             // serves both lists; for example the third shown component uses index
                             // 2 in each.
-                            Components.ImagesMedium.Images.Add(new Bitmap(string.Format(@"{0}\ConfigurationData\Component\{1}", Application.StartupPath, imageLarge)));
-                            Components.Images.Images.Add(new Bitmap(string.Format(@"{0}\ConfigurationData\Component\{1}", Application.StartupPath, imageSmall)));
+                            Components.ImagesMedium.Images.Add(new Bitmap(File.OpenRead(string.Format(@"{0}\ConfigurationData\Component\{1}", Application.StartupPath, imageLarge))));
+                            Components.Images.Images.Add(new Bitmap(File.OpenRead(string.Format(@"{0}\ConfigurationData\Component\{1}", Application.StartupPath, imageSmall))));
 
                             Components.Panels[key].SubItems.Add(new ButtonItem());
                             int index = Components.Panels[key].SubItems.Count - 1;
