@@ -54,7 +54,7 @@ namespace GalroRia.Drawing
 
         public void SetState(Common.IPort port)
         {
-            throw new Exception("The method or operation is not implemented.");
+            throw new System.Exception("The method or operation is not implemented.");
         }
 
         #endregion

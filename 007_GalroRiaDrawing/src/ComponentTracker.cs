@@ -14,10 +14,11 @@ using GalroRia.Drawing.Factory;
 using GalroRia.Drawing.Exception;
 
 using Logger = GalroRia.Common.Logger;
-using ResourceManager = GalroRia.ResourceManager.MultiLanguage;
 
 namespace GalroRia.Drawing
 {
+    using ConfigurationManager = GalroRia.ConfigurationManagement.ConfigurationManager;
+    using ResourceManager = GalroRia.ResourceManager.MultiLanguage;
     ///<Summary>
     ///Tracker represent standard wind Component
     ///</Summary>
@@ -606,7 +607,7 @@ namespace GalroRia.Drawing
                         ((StandardComponent)component).TypeNo = "Web Server Unit(FC3A/FC4A/FC5A)";
                         if(componentProperties.Units.TryGetValue(((StandardComponent)component).TypeNo,out property))
                         {
-                            Bitmap _image = new Bitmap((System.IO.Path.GetDirectoryName(cMFilePath) + "\\Images\\" + property.Image.Trim()));
+                            Bitmap _image = new Bitmap((System.IO.Path.GetDirectoryName(cMFilePath) + "\\Images\\" + property.Image.Trim()).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                             SetImage(_image);
                             ((Component)(StandardComponent)component).ImageName = property.Image.Trim();
                             ((StandardComponent)component).OtherTypeNo = String.Empty;
@@ -616,8 +617,10 @@ namespace GalroRia.Drawing
                 else
                 {
                     cMFilePath = System.IO.Path.GetDirectoryName(cMFilePath) + "\\Images\\" + ((StandardComponent)component).Property.Image.Trim();
-                    Bitmap _image = new Bitmap(cMFilePath);
+                    Bitmap _image = new Bitmap(cMFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     SetImage(_image);
+                    // Kept like the Web Server Unit's, for SetViewState to load the same picture.
+                    ((Component)(StandardComponent)component).ImageName = ((StandardComponent)component).Property.Image.Trim();
                 }
             }
             catch
@@ -682,7 +685,7 @@ namespace GalroRia.Drawing
             // replaced Web Server Unit image is kept.
             cMFilePath = Path.GetDirectoryName(cMFilePath) + "\\Images\\" + ((Data.Component)((StandardComponent)component)).ImageName.Trim();
 
-            Bitmap _image = new Bitmap(cMFilePath);
+            Bitmap _image = new Bitmap(cMFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             SetImage(_image);
             SetPort();
             SetConnector();

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 
 using GalroRia.Drawing.Interfaces;
-using GalroRia.Drawing.Helpers;
 using GalroRia.Drawing.DrawObjects;
 using GalroRia.Data;
 using GalroRia.Common;
@@ -1026,7 +1025,7 @@ namespace GalroRia.Drawing
                 // using the trimmed image name from the property.
                 string accessorypath = Path.GetDirectoryName(ConfigurationManagement.ConfigurationManager.Default.GetComponentFolderPath(str, ((StandardComponent)component).ComponentType)) + "\\Images\\Accessories\\" + accessoryProperty.Image.Trim();
 
-                Bitmap img = new Bitmap(accessorypath);
+                Bitmap img = new Bitmap(accessorypath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                 SetImage(img);
             }

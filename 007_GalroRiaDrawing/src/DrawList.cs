@@ -7,10 +7,8 @@ using GalroRia.Drawing.DrawObjects;
 using GalroRia.Common;
 using GalroRia.Data;
 using System.Xml.Serialization;
-using GalroRia.Data.Utility;
 using GalroRia.ConfigurationManagement.ConfigurationDataObjects;
 using GalroRia.ConfigurationManagement;
-using GalroRia.Data.ImpulseComponents;
 
 namespace GalroRia.Drawing
 {

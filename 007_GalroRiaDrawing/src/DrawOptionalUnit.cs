@@ -939,7 +939,7 @@ namespace GalroRia.Drawing
 
             try
             {
-                Bitmap blockImage = new Bitmap(blockPath);
+                Bitmap blockImage = new Bitmap(blockPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 SetImage(blockImage);
             }
             catch (System.Exception ex)

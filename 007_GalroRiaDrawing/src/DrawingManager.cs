@@ -1585,11 +1585,11 @@ namespace GalroRia.Drawing
                     int slaves = muticablecomponent.SlaveComponents.Count;
                     for (int j = 0; j < slaves; j++)
                     {
-                        count = (int)muticablecomponent.SlaveComponents[j].AttachedComponents.Count;
+                        count = (int)((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents.Count;
                         for (int k = 0; k < count; k++)
                         {
 
-                            string str = muticablecomponent.SlaveComponents[j].AttachedComponents[k].ToString();
+                            string str = ((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents[k].ToString();
                             try
                             {
                                 attchedComponent = documentManager.ActiveDocument.GetComponent(str);
@@ -1597,14 +1597,14 @@ namespace GalroRia.Drawing
                                 // list so stale links are dropped.
                                 if (attchedComponent == null)
                                 {
-                                    muticablecomponent.SlaveComponents[j].AttachedComponents.Remove(str);
+                                    ((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents.Remove(str);
                                 }
 
                             }
                             catch (System.Exception e)
                             {
                                 Logger.Default.Log(WCFLogLevel.WARN, e.ToString());
-                                muticablecomponent.SlaveComponents[j].AttachedComponents.Remove(str);
+                                ((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents.Remove(str);
                             }
                             if (attchedComponent is StandardComponent)
                             {
@@ -1958,7 +1958,7 @@ namespace GalroRia.Drawing
 
                     if (iamgename != string.Empty)
                     {
-                        component.SetImage(new Bitmap(String.Format("{0}\\ConfigurationData\\Component\\" + iamgename, Application.StartupPath)));
+                        component.SetImage(new Bitmap(String.Format("{0}\\ConfigurationData\\Component\\" + iamgename, ConfigurationManagement.ConfigurationManager.Default.ApplicationPath).Replace('\\', System.IO.Path.DirectorySeparatorChar)));
                     }
                 }
 
@@ -2121,7 +2121,8 @@ namespace GalroRia.Drawing
             // Device to page coordinates removes both the zoom and the scroll offset, so every hit
             // test and stored position works in unzoomed drawing coordinates. At zoom 2.0 with no
             // scroll, a click at (100, 60) becomes (50, 30).
-            g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.Device, tpt);
+            // Mono's GDI+ does not transform points, so device to page is done here: page = device / zoom.
+            tpt[0] = new Point((int)Math.Round(tpt[0].X / DrawingPanel.ScaleZoom), (int)Math.Round(tpt[0].Y / DrawingPanel.ScaleZoom));
             return tpt[0];
         }
         /// <summary>
@@ -2437,9 +2438,9 @@ namespace GalroRia.Drawing
                             if (premultinetwork.NetworkType != network.NetworkType)
                             {
                                 ((CableComponent)SelectedEntity.GetComponent()).ConnectionTypeName = string.Empty;
-                                foreach (DrawComponent component1 in ((DrawCable)SelectedEntity).AttachedComponents)
+                                foreach (DrawComponent attachedComponent in ((DrawCable)SelectedEntity).AttachedComponents)
                                 {
-                                   ((Data.Component)component1.GetComponent()).ClearPortInforamtion();
+                                   ((Data.Component)attachedComponent.GetComponent()).ClearPortInforamtion();
                                 }
                             }
                             return;

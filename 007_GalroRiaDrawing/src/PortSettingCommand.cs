@@ -6,6 +6,8 @@ using GalroRia.ConfigurationManagement.ConfigurationDataObjects;
 using GalroRia.ConfigurationManagement;
 namespace GalroRia.Drawing
 {
+    using ConfigurationManager = GalroRia.ConfigurationManagement.ConfigurationManager;
+    using AvailablePortSettings = GalroRia.ConfigurationManagement.ConfigurationDataObjects.AvailablePortSettings;
     /// <summary>
     /// Assigns master/slave labels to the ports of components joined by a multi-cable. The first
     /// attached component is the primary one, and the first other attached component found decides

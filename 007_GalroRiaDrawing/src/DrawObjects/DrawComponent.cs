@@ -8,7 +8,7 @@ using GalroRia.Common;
 using System.Drawing.Drawing2D;
 using System;
 using GalroRia.Drawing.Exception;
-using GalroRia.Drawing.GraphicsHelper;
+using IComponent = GalroRia.Common.IComponent;
 
 namespace GalroRia.Drawing.DrawObjects
 {

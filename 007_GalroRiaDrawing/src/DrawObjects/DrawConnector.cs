@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using GalroRia.Drawing;
-using GalroRia.DataPort;
 using GalroRia.Drawing.Interfaces;
 using GalroRia.Common;
 using GalroRia.Drawing.UI;

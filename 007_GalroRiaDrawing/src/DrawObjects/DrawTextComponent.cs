@@ -51,7 +51,7 @@ namespace GalroRia.Drawing.DrawObjects
         protected ConnectionPoint cBottomRight;
         private Font font;
         private Color color;
-        private List<ConnectionPoint> connectionPoints = new List<ConnectionPoint>();
+        protected List<ConnectionPoint> connectionPoints = new List<ConnectionPoint>();
         private Color backColor = Color.SteelBlue;
         private Point ValidatePoint1 = new Point();
         private Point ValidatePoint2 = new Point();
