@@ -57,7 +57,7 @@ namespace GalroRia.EventHandlers
             cableDialog.NetworkType.Items.Add(network.NetworkType);
             cableDialog.NetworkType.SelectedIndex = 0;
             cableDialog.NetworkType.Enabled = false;
-            cableDialog.NoOfComponents.Maximum = Math.Max(network.NoOfComponents, 1);
+            cableDialog.NoOfComponents.Minimum = cableDialog.NoOfComponents.Maximum = network.NoOfComponents;
             cableDialog.NoOfComponents.Value = network.NoOfComponents;
             cableDialog.NoOfComponents.Enabled = false;
 
