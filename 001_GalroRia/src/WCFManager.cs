@@ -3869,7 +3869,7 @@ namespace GalroRia
                         sysTemplate.ImagePath = templatepath + ConfigurationManager.Configuration.Default.Profiles[fileName].GetValue(section, "IMAGE", string.Empty);
                         if (sysTemplate.ImagePath != string.Empty && System.IO.File.Exists(sysTemplate.ImagePath))
                         {
-                            sysTemplate.Image = new Bitmap(sysTemplate.ImagePath);
+                            sysTemplate.Image = new Bitmap(File.OpenRead(sysTemplate.ImagePath));
                         }
                         // Template names are dictionary keys. A duplicate throws, and the catch
                         // stops loading the remaining templates.
