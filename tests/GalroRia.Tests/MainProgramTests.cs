@@ -10,9 +10,49 @@ namespace GalroRia.Tests
 {
     public class MainProgramTests
     {
-        private static T Field<T>(object owner, string name)
+        /// <summary>
+        /// Runs Program.Main in its own application domain, so the program's singletons are its
+        /// own, and reports what the main window holds once it has loaded.
+        /// </summary>
+        public class MainProgramRun : MarshalByRefObject
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            private static T Field<T>(object owner, string name)
+            {
+                return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            }
+
+            public string[] Run()
+            {
+                string[] parts = null;
+                string unexpected = null;
+                EventHandler idle = null;
+                idle = delegate
+                {
+                    Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is SplashForm));
+                    if (message != null)
+                    {
+                        unexpected = message.Text;
+                        message.Close();
+                    }
+                    frmWCFMain main = Application.OpenForms.OfType<frmWCFMain>().FirstOrDefault(f => f.Visible);
+                    if (main == null || main.zoomSlider.Command == null)
+                        return;
+                    Application.Idle -= idle;
+                    Control panel = Field<Control>(main, "drawPanelSystemConfiguration");
+                    parts = new[]
+                    {
+                        main.wcfRibbonBar.Visible ? Field<RibbonTabItem>(main, "ribbonTabItemHome").Text : null,
+                        Field<Office2007StartButton>(main, "office2007StartButton1").SubItems.Count.ToString(),
+                        string.Join(",", Field<SideBar>(main, "sideBarComponentList").Panels.Cast<BaseItem>().SelectMany(p => p.SubItems.Cast<BaseItem>()).Select(i => i.Text)),
+                        panel.Visible && WCFManager.GetInstance().DrawingManager != null ? panel.GetType().Name : null,
+                        string.Join(",", Field<TreeView>(main, "trvProgramManager").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)),
+                    };
+                    main.Close();
+                };
+                Application.Idle += idle;
+                typeof(frmWCFMain).Assembly.GetType("GalroRia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+                return unexpected == null ? parts : new[] { unexpected };
+            }
         }
 
         /// <summary>
@@ -34,46 +74,24 @@ namespace GalroRia.Tests
                     File.Copy(file, target);
                 }
             }
-            string ribbonTab = null, palette = null, drawing = null, tree = null, unexpected = null;
-            int fileMenuItems = 0;
-            EventHandler idle = null;
-            idle = delegate
-            {
-                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is SplashForm));
-                if (message != null)
-                {
-                    unexpected = message.Text;
-                    message.Close();
-                }
-                frmWCFMain main = Application.OpenForms.OfType<frmWCFMain>().FirstOrDefault(f => f.Visible);
-                if (main == null || main.zoomSlider.Command == null)
-                    return;
-                Application.Idle -= idle;
-                ribbonTab = main.wcfRibbonBar.Visible ? Field<RibbonTabItem>(main, "ribbonTabItemHome").Text : null;
-                fileMenuItems = Field<Office2007StartButton>(main, "office2007StartButton1").SubItems.Count;
-                palette = string.Join(",", Field<SideBar>(main, "sideBarComponentList").Panels.Cast<BaseItem>().SelectMany(p => p.SubItems.Cast<BaseItem>()).Select(i => i.Text));
-                Control panel = Field<Control>(main, "drawPanelSystemConfiguration");
-                drawing = panel.Visible && WCFManager.GetInstance().DrawingManager != null ? panel.GetType().Name : null;
-                tree = string.Join(",", Field<TreeView>(main, "trvProgramManager").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-                main.Close();
-            };
-            Application.Idle += idle;
+            AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
+            string[] parts;
             try
             {
-                typeof(frmWCFMain).Assembly.GetType("GalroRia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+                parts = ((MainProgramRun)domain.CreateInstanceAndUnwrap(typeof(MainProgramRun).Assembly.FullName, typeof(MainProgramRun).FullName)).Run();
             }
             finally
             {
+                AppDomain.Unload(domain);
                 if (provided)
                     Directory.Delete(data, true);
             }
 
-            Assert.Null(unexpected);
-            Assert.Equal("Home", ribbonTab);
-            Assert.True(fileMenuItems > 0);
-            Assert.Equal("PLC,Operator Interface,Barcode Reader,Cable", palette);
-            Assert.Equal("DrawingPanel", drawing);
-            Assert.Contains("System Configuration", tree);
+            Assert.Equal("Home", parts[0]);
+            Assert.NotEqual("0", parts[1]);
+            Assert.Equal("PLC,Operator Interface,Barcode Reader,Cable", parts[2]);
+            Assert.Equal("DrawingPanel", parts[3]);
+            Assert.Contains("System Configuration", parts[4]);
         }
     }
 }
