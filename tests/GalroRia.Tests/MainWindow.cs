@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GalroRia.Tests
+{
+    /// <summary>
+    /// Starts the program through Program.Main in an application domain of its own (the program's singletons
+    /// are per domain), with the shipped data beside the test host, and runs a job on the main window once it
+    /// has loaded. A job is a static method string Job(frmWCFMain) of a test class; it runs on the UI thread and
+    /// what it returns comes back from Run. Modal windows that open while it runs are handed to Dialog, which
+    /// works them (and returns true) or leaves them (false: they are cancelled and their title is reported);
+    /// at the close that follows the job, a question whether to save is answered No.
+    /// </summary>
+    public class MainWindow : MarshalByRefObject
+    {
+        public static Func<Form, bool> Dialog;
+        public static string Unexpected;
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Clicks a ribbon, menu or dialog item of owner as a user would: only when it is enabled.</summary>
+        public static void Click(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            if (!(bool)item.GetType().GetProperty("Enabled").GetValue(item))
+                throw new InvalidOperationException(name + " is disabled");
+            item.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(item, null);
+        }
+
+        public static string Run(Type jobClass, string job, params string[] args)
+        {
+            string data = Path.Combine(Application.StartupPath, "ConfigurationData");
+            bool provided = !Directory.Exists(data);
+            if (provided)
+            {
+                string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
+                foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+                {
+                    string target = data + file.Substring(shipped.Length);
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target);
+                }
+            }
+            AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                return ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                if (provided)
+                    Directory.Delete(data, true);
+            }
+        }
+
+        public string Start(string jobClass, string job, string[] args)
+        {
+            string result = null;
+            bool started = false, closing = false;
+            MethodInfo method = Type.GetType(jobClass).GetMethod(job, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            EventHandler idle = delegate
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !(f is SplashForm) && !(f is frmWCFMain));
+                if (modal != null && closing)
+                    modal.DialogResult = DialogResult.No;
+                else if (modal != null && (Dialog == null || !Dialog(modal)))
+                {
+                    Unexpected = Unexpected ?? modal.Text;
+                    modal.DialogResult = DialogResult.Cancel;
+                }
+                frmWCFMain main = Application.OpenForms.OfType<frmWCFMain>().FirstOrDefault(f => f.Visible);
+                if (started || main == null || main.zoomSlider.Command == null)
+                    return;
+                started = true;
+                main.BeginInvoke((MethodInvoker)delegate
+                {
+                    try
+                    {
+                        result = (string)method.Invoke(null, new object[] { main });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        result = "ERROR " + e.InnerException;
+                    }
+                    Dialog = null;
+                    closing = true;
+                    main.Close();
+                });
+            };
+            Application.Idle += idle;
+            System.Threading.Thread ui = new System.Threading.Thread(() => typeof(frmWCFMain).Assembly.GetType("GalroRia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args }));
+            ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            Application.Idle -= idle;
+            // the program's one-copy mutex is let go with the thread that took it
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            return Unexpected == null ? result : result + " UNEXPECTED " + Unexpected;
+        }
+    }
+}
