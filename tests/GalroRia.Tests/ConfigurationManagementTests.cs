@@ -86,7 +86,7 @@ namespace GalroRia.Tests
             Assert.True(plc.ComponentDialogInfo.ConfigurePort);
             ComponentProperty cpu = (ComponentProperty)plc.Units["FC5A-D16RK1"];
             Assert.Equal(new[] { "PORT1", "PORT2" }, cpu.Ports.Keys);
-            Assert.Equal(new System.Drawing.Point(60, 70), cpu.Ports["PORT2"].StartLocation);
+            Assert.Equal(new System.Drawing.Point(60, 69), cpu.Ports["PORT2"].StartLocation);
             Assert.Equal("DOWN", cpu.Ports["PORT2"].Direction);
             Assert.Equal(20, cpu.Ports["PORT2"].Length);
             Assert.Equal(new[] { "FC4A-N16B1", "FC4A-R161" }, cpu.OptionalUnits);

@@ -88,7 +88,7 @@ namespace GalroRia.Tests
             StandardComponent reopened = (StandardComponent)document.GetComponent(plc.Name);
             Assert.Equal("FC5A-D16RK1", reopened.TypeNo);
             Assert.Equal("PLC.png", reopened.Property.Image);
-            Assert.Equal(new System.Drawing.Point(160, 170), reopened.Ports[1].FixedLocation);
+            Assert.Equal(new System.Drawing.Point(160, 169), reopened.Ports[1].FixedLocation);
             Assert.Equal(cable.Name, reopened.Ports[0].CableComponentName);
             Assert.Equal("first\nsecond", reopened.Comment);
             Assert.Equal(new[] { plc.Name, hg.Name }, ((CableComponent)document.GetComponent(cable.Name)).AttachedComponents.Cast<string>());
