@@ -768,7 +768,7 @@ namespace GalroRia.Data
                 Decompress(openFilePath,System.Windows.Forms.Application.StartupPath, false, Common.Enums.Mode.ReadWrite);
                 document.FileProperties.RevisionList.Clear();
                 document.CreateRevisionHistory();
-                document.FileProperties.FileLocation = "";
+                document.FileProperties.FileLocation = document.systemConfiguration.SaveLocation = "";
 
                 UpdateRevisionHistory(openFilePath);
 

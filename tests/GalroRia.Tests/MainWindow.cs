@@ -33,20 +33,28 @@ namespace GalroRia.Tests
             item.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(item, null);
         }
 
-        public static string Run(Type jobClass, string job, params string[] args)
+        public static readonly string Data = Path.Combine(Application.StartupPath, "ConfigurationData");
+
+        /// <summary>Copies the shipped data beside the test host unless it is there already; true when it did (the caller deletes Data then).</summary>
+        public static bool Provide()
         {
-            string data = Path.Combine(Application.StartupPath, "ConfigurationData");
-            bool provided = !Directory.Exists(data);
+            bool provided = !Directory.Exists(Data);
             if (provided)
             {
                 string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
                 foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
                 {
-                    string target = data + file.Substring(shipped.Length);
+                    string target = Data + file.Substring(shipped.Length);
                     Directory.CreateDirectory(Path.GetDirectoryName(target));
                     File.Copy(file, target);
                 }
             }
+            return provided;
+        }
+
+        public static string Run(Type jobClass, string job, params string[] args)
+        {
+            bool provided = Provide();
             AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
@@ -56,7 +64,7 @@ namespace GalroRia.Tests
             {
                 AppDomain.Unload(domain);
                 if (provided)
-                    Directory.Delete(data, true);
+                    Directory.Delete(Data, true);
             }
         }
 
@@ -65,6 +73,8 @@ namespace GalroRia.Tests
             string result = null;
             bool started = false, closing = false;
             MethodInfo method = Type.GetType(jobClass).GetMethod(job, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            // the job class's static constructor may set Dialog for windows shown while the program starts
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(Type.GetType(jobClass).TypeHandle);
             EventHandler idle = delegate
             {
                 Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !(f is SplashForm) && !(f is frmWCFMain));
