@@ -54,6 +54,9 @@ namespace GalroRia.Tests
 
         public static string Run(Type jobClass, string job, params string[] args)
         {
+            // backups and recovery files go to a folder of this test run, not the user's
+            if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") == null)
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "GalroRia.Tests." + System.Diagnostics.Process.GetCurrentProcess().Id));
             bool provided = Provide();
             AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
             try
