@@ -508,6 +508,7 @@ namespace GalroRia.Event_Handlers
                 // SysConfigImageN receives the Nth file, so three files give SysConfigImage0 to
                 // SysConfigImage2.
                 imageFiles = Directory.GetFiles(imageFolder, "*SysConfigImage*.*");
+                Array.Sort(imageFiles);
                 int i = 0;
                 foreach (string file in imageFiles)
                 {
