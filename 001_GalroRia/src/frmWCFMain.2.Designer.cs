@@ -1319,6 +1319,7 @@ namespace GalroRia
             this.chkViewSysCfgComponentName.Name = "chkViewSysCfgComponentName";
             this.chkViewSysCfgComponentName.Tag = "TXT=COMPONENT_NAME_0;SBT=SHOW_OR_HIDE_THE_COMPONEN_1;TTP=SHOW_OR_HIDE_THE_COMPONEN_1";
             this.chkViewSysCfgComponentName.Text = "COMPONENT_NAME_0";
+            this.chkViewSysCfgComponentName.CheckedChanged += new DevComponents.DotNetBar.CheckBoxChangeEventHandler(this.chkViewSysCfgComponentName_CheckedChanged);
             // 
             // chkViewSysCfgProgramFileName
             // 

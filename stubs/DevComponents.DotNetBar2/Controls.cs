@@ -230,7 +230,7 @@ namespace DevComponents.DotNetBar
         public event DotNetBarManager.BarClosingEventHandler Closing;
         public event EventHandler ItemClick;
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() { if (!Wanted) foreach (BaseItem i in Items) if (i is DockContainerItem) i.Visible = false; }
         public void RecalcLayout() { PerformLayout(); if (Parent != null) Parent.PerformLayout(); }
         internal void OnItemClick(BaseItem item) { if (ItemClick != null) ItemClick(item, EventArgs.Empty); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != strip && e.Control != caption) e.Control.BringToFront(); }

@@ -8,6 +8,6 @@ static class Program
 {
     static void Main(string[] args)
     {
-        File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log"), string.Join(" ", args) + Environment.NewLine);
+        File.AppendAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar)), "EditorStandIn.log"), string.Join(" ", args) + Environment.NewLine);
     }
 }

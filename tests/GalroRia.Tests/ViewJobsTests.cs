@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using GalroRia.Data;
+using GalroRia.Drawing;
+using GalroRia.Drawing.DrawObjects;
+using Xunit;
+
+namespace GalroRia.Tests
+{
+    /// <summary>Home-tab view jobs and the Help menu, driven through the main window.</summary>
+    public class ViewJobsTests
+    {
+        static readonly List<string> seen = new List<string>();
+        static readonly Queue<Action<Form>> work = new Queue<Action<Form>>();
+
+        static bool Answer(Form f)
+        {
+            seen.Add(f.Text + ":" + string.Join("/", All(f).OfType<Label>().Select(l => l.Text)));
+            if (f.GetType().Name == "DialogForm" || f is GalroRia.ResourceManager.Dialogs.en_US.DlgGridSettings || f is DevComponents.DotNetBar.Ribbon.QatCustomizeDialog)
+                work.Dequeue()(f);
+            else
+                f.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        static string Seen()
+        {
+            Application.DoEvents();
+            string s = string.Join(";", seen);
+            seen.Clear();
+            return s;
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        static object Owner(Form f)
+        {
+            return f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        static void SaveAs(Form f, string file, int type)
+        {
+            object d = Owner(f);
+            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+            ((ComboBox)field("fileTypeComboBox")).SelectedIndex = type - 1;
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+        }
+
+        static void Mouse(Point down, Point up)
+        {
+            foreach (string m in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                Call(WCFManager.GetInstance().DrawingManager.DrawSite, m, new MouseEventArgs(MouseButtons.Left, 1, m == "OnMouseDown" ? down.X : up.X, m == "OnMouseDown" ? down.Y : up.Y, 0));
+            Settle();
+        }
+
+        static void Settle(Func<bool> ready = null)
+        {
+            for (int i = 0; i < 25 || (ready != null && !ready() && i < 200); i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+            }
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        static void Drop(frmWCFMain main, string type, int x, int y)
+        {
+            Point screen = MainWindow.Field<Control>(main, "drawPanelSystemConfiguration").PointToScreen(new Point(x, y));
+            DataObject data = new DataObject("DevComponents.DotNetBar.ButtonItem", new ButtonItem { Tag = type });
+            WCFManager.GetInstance().DrawingManager.DrawingPan_DragDrop(null, new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
+        static string Bom(frmWCFMain main)
+        {
+            MainWindow.Dialog = Answer;
+            MainWindow.Click(main, "btnZoom100");
+            Drop(main, "PLC", 100, 100);
+            Drop(main, "HG", 400, 100);
+            Drop(main, "CABLE", 200, 300);
+            MainWindow.Click(main, "btnErrCheck");
+            string r = Seen() + "|" + string.Join(",", main.errorListView.Items.Cast<ListViewItem>().Select(i => i.Text));
+            main.errorListView.Items[0].Selected = true;
+            Call(main, "errorListView_MouseClick", main.errorListView, null);
+            r += "|" + WCFManager.GetInstance().DrawingManager.SelectedComponents.Count;
+            DrawingManager drawing = WCFManager.GetInstance().DrawingManager;
+            DrawStraightCable cable = drawing.Components.List.OfType<DrawStraightCable>().First();
+            DrawStandardComponent[] units = drawing.Components.List.OfType<DrawStandardComponent>().ToArray();
+            Mouse(cable.From.Point, units[0].Ports.List[0].MovingPoint.Point);
+            Mouse(cable.To.Point, units[1].Ports.List[0].MovingPoint.Point);
+            Mouse(cable.From.Point, cable.From.Point);
+            Settle(() => main.mnuSysBtnShowConnectionDiagram.Enabled);
+            MainWindow.Click(main, "mnuSysBtnShowConnectionDiagram");
+            r += "|" + ((CableComponent)cable.GetComponent()).ConnectionTypeName;
+            string bom = Path.Combine(Application.StartupPath, "ConfigurationData/BOM.html");
+            File.Delete(bom);
+            MainWindow.Click(main, "btnPreview");
+            r += "|" + File.ReadAllText(bom);
+            for (int type = 1; type <= 3; type++)
+            {
+                string file = Path.Combine(Path.GetTempPath(), "bom" + type + ".txt");
+                int index = type;
+                work.Enqueue(f => SaveAs(f, file, index));
+                MainWindow.Click(main, "btnExport");
+                r += "|" + File.ReadAllLines(file, type == 1 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding(932))[3];
+                File.Delete(file);
+            }
+            return r;
+        }
+
+        static string View(frmWCFMain main)
+        {
+            MainWindow.Dialog = Answer;
+            DrawingManager drawing = WCFManager.GetInstance().DrawingManager;
+            MainWindow.Click(main, "btnZoom200");
+            string r = drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value;
+            Call(main.zoomSlider, "UserChanged", 150);
+            r += "|" + drawing.DrawSite.ScaleZoom + "/" + main.CommandZoom.Text;
+            string shown = "";
+            string[] boxes = { "chkViewSysCfgComponentName", "chkViewSysCfgProgramFileName", "chkViewSysCfgTypeNo", "chkViewBtnGrid" };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                bool before = MainWindow.Field<CheckBoxItem>(main, boxes[i]).Checked;
+                MainWindow.Click(main, boxes[i]);
+                bool[] site = { drawing.DrawSite.ShowName, drawing.DrawSite.ShowProgramFileName, drawing.DrawSite.ShowType, drawing.DrawSite.ShowGrid };
+                shown += site[i] != before ? "T" : "F";
+            }
+            r += "|" + shown;
+            work.Enqueue(f =>
+            {
+                var d = (GalroRia.ResourceManager.Dialogs.en_US.DlgGridSettings)f;
+                d.nudHorizontal.Value = 30;
+                d.nudVertical.Value = 40;
+                d.rbtnLine.Checked = true;
+                d.btnOK.PerformClick();
+            });
+            MainWindow.Click(main, "btnGridSettings");
+            r += "|" + drawing.DrawSite.GridSize + "/" + WCFManager.GetInstance().GridSetting.GridStyle;
+            string[] windows = { "mnuViewWindowBtnComponentListWindow", "wcfComponentListContainerItem", "mnuViewWindowBtnProgMgrWindow", "wcfProgramManagerContainerItem",
+                "mnuViewWindowBtnSysCfgWindow", "wcfSystemConfigurationContainerItem", "mnuViewWindowBtnTagCommentWindow", "wcfTCEDockContainerItem",
+                "btnInfoWindow", "infoWindowDockContainer" };
+            r += "|";
+            for (int i = 0; i < windows.Length; i += 2)
+            {
+                for (int click = 0; click < 2; click++)
+                {
+                    MainWindow.Click(main, windows[i]);
+                    r += MainWindow.Field<BaseItem>(main, windows[i + 1]).Visible + "" + MainWindow.Field<ButtonItem>(main, windows[i]).Checked + " ";
+                }
+            }
+            MainWindow.Click(main, "buttonStyleOffice2007Black");
+            r += "|" + ((DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer).ColorTable.InitialColorScheme;
+            work.Enqueue(f => { ((ColorDialog)Owner(f)).Color = Color.Teal; f.DialogResult = DialogResult.OK; });
+            MainWindow.Click(main, "buttonStyleCustom");
+            r += "/" + MainWindow.Field<ColorPickerDropDown>(main, "buttonStyleCustom").SelectedColor.Name;
+            Seen();
+            BaseItem qat = MainWindow.Field<BaseItem>(main, "qatCustomizeItem1");
+            Call(qat, "OnPopupOpen");
+            work.Enqueue(f => { ((DevComponents.DotNetBar.Ribbon.QatCustomizeDialog)f).QatCustomizePanel.checkQatBelowRibbon.Checked = true; f.DialogResult = DialogResult.OK; });
+            Call(qat.SubItems["sysCustomizeQuickAccessToolbar"], "PerformClick");
+            r += "|" + qat.SubItems["sysCustomizeQuickAccessToolbar"].Text + "/" + Seen() + "/" + main.wcfRibbonBar.QatPositionedBelowRibbon;
+            MainWindow.Click(main, "btnPowerCheck");
+            return r + "|" + Seen() + "/" + main.treeElectricityConsumption.Nodes.Count;
+        }
+
+        static string Help(frmWCFMain main)
+        {
+            MainWindow.Dialog = Answer;
+            string updater = Path.Combine(Application.StartupPath, "EditorStandIn.exe"), log = Path.Combine(Application.StartupPath, "EditorStandIn.log");
+            bool copied = !File.Exists(updater);
+            if (copied)
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.exe"), updater);
+            string notify = Path.Combine(Application.StartupPath, "ConfigurationData/UpdateCheck.ini"), setting = File.ReadAllText(notify);
+            File.WriteAllText(notify, setting.Replace("NOTIFY=F", "NOTIFY=T"));
+            File.Delete(log);
+            try
+            {
+                foreach (string item in new[] { "btnHelp", "btnReadme", "btnRevHist", "btnVerInfo", "btnSoftReg", "btnDownloadCenter", "btnContactUS" })
+                    MainWindow.Click(main, item);
+                Action[] starts = { () => MainWindow.Click(main, "btnUpdateSetting"), () => MainWindow.Click(main, "btnCheckForUpdates"), main.LaunchUpgradeCheck };
+                for (int n = 0; n < starts.Length; n++)
+                {
+                    starts[n]();
+                    for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length <= n); i++)
+                        System.Threading.Thread.Sleep(100);
+                }
+                return Seen() + "|" + string.Join(",", File.ReadAllLines(log));
+            }
+            finally
+            {
+                File.WriteAllText(notify, setting);
+                if (copied)
+                    File.Delete(updater);
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
+        public void HelpMenuLinksAndTheUpdaterFromItsButtonsAndAtStartUp()
+        {
+            string[] r = MainWindow.Run(typeof(ViewJobsTests), "Help").Split('|');
+            Assert.Equal(new[] { "", "/MAINTENANCE,/CHECK /WINDCFG /SHOWMSG,/CHECK /WINDCFG" }, r);
+        }
+
+        [Fact]
+        public void ZoomLabelsGridWindowsStyleQatAndPowerCheck()
+        {
+            string[] r = MainWindow.Run(typeof(ViewJobsTests), "View").Split('|');
+            Assert.Equal("2/200", r[0]);
+            Assert.Equal("1.5/150%", r[1]);
+            Assert.Equal("TTTT", r[2]);
+            Assert.Equal("{Width=30, Height=40}/Line", r[3]);
+            Assert.Equal(string.Concat(Enumerable.Repeat("FalseFalse TrueTrue ", 5)), r[4]);
+            Assert.Equal("Black/Teal", r[5]);
+            Assert.Equal("Customize Quick Access Toolbar.../Customize Quick Access Toolbar:Choose commands from:/True", r[6]);
+            Assert.Equal("Error Check:The system configuration has no power supply./0", r[7]);
+        }
+
+        [Fact]
+        public void ErrorCheckConnectionDiagramBomPreviewAndExport()
+        {
+            string[] r = MainWindow.Run(typeof(ViewJobsTests), "Bom").Split('|');
+            Assert.Equal("Error Check:Errors were found. See the information window.", r[0]);
+            Assert.Equal("CableComponent1 is not connected to any component.", r[1]);
+            Assert.Equal("1", r[2]);
+            Assert.Equal("FC2A-KC4C", r[3]);
+            Assert.Contains("<td>FC5A-D16RK1</td><td>Slim CPU module 16 I/O</td><td>1</td>", r[4]);
+            Assert.Contains("<td>FC2A-KC4C</td>", r[4]);
+            Assert.StartsWith("FC5A-D16RK1\tSlim CPU module 16 I/O\t1\t", r[5]);
+            Assert.StartsWith("FC5A-D16RK1,Slim CPU module 16 I/O,1,", r[6]);
+            Assert.StartsWith("FC5A-D16RK1;Slim CPU module 16 I/O;1;", r[7]);
+        }
+    }
+}
