@@ -332,8 +332,12 @@ namespace GalroRia.Data
                 case ComponentTypes.TEXTCOMPONENT:
                     component = new TextComponent();
                     break;
+                case ComponentTypes.MULTICABLECOMPONENT:
+                case ComponentTypes.NETWORKCABLECOMPONENT:
+                    component = new MultiCableComponent();
+                    break;
                 default:
-                    if (ComponentTypes.GetCableType(componentType) == ComponentTypes.MULTICABLECOMPONENT)
+                    if (ComponentTypes.GetCableType(componentType) != ComponentTypes.CABLECOMPONENT)
                         component = new MultiCableComponent();
                     else
                         component = new CableComponent();

@@ -104,7 +104,7 @@ namespace GalroRia.Tests
 
             CableComponentProperties cable;
             ConfigurationManager.Default.GetCableComponentProperties("CABLE", out cable);
-            Assert.Equal(new[] { "Serial", "Ethernet" }, cable.NetworkTypes);
+            Assert.Equal(new[] { "Serial", "Ethernet", "1:N Communication" }, cable.NetworkTypes);
             NetworkProperty serial;
             ConfigurationManager.Default.GetNetworkProperty("Serial", out serial);
             Assert.Equal(new[] { "9600", "19200", "38400" }, serial.NetworkCommunicationSettings.BaudRates);

@@ -45,8 +45,8 @@ namespace GalroRia.Windows
         /// Application names compared against the extension-to-application map to decide which
         /// folder a program file belongs in.
         /// </summary>
-        public const string HGAPPLICATION = "WindOINV2";
-        public const string PLCAPPLICATION = "WindLDRNet";
+        public const string HGAPPLICATION = "NV";
+        public const string PLCAPPLICATION = "LDR";
         #endregion
 
         #region Constant Images
