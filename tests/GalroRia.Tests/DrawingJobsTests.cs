@@ -155,8 +155,8 @@ namespace GalroRia.Tests
         {
             Point p = new Point(node.Bounds.X + 5, node.Bounds.Y + 5);
             tree.Focus();
-            Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, p.X, p.Y));
             Raise(tree, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0));
+            Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, p.X, p.Y));
             Settle();
             return node.ContextMenuStrip;
         }

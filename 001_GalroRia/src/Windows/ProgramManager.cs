@@ -399,6 +399,9 @@ namespace GalroRia.Windows
 
                 if (e.Button == MouseButtons.Right)
                 {
+                    // Mono raises MouseClick before NodeMouseClick: the menu of this node is chosen here too.
+                    selectedNode = currentSelectedNode;
+                    WCFManager.GetInstance().OnNodeClick(sender, new TreeNodeMouseClickEventArgs(currentSelectedNode, e.Button, e.Clicks, e.X, e.Y));
                     List<TreeNode> folderFiles = null;
 
                     if (currentSelectedNode.Parent != null)
