@@ -165,11 +165,9 @@ namespace GalroRia.Tests
             StandardComponent plc = (StandardComponent)DocumentManager.GetInstance().Components.List[0];
             r.Add(plc.TypeNo + " " + string.Join(",", plc.OptionalUnits.Cast<OptionalUnit>().Select(u => u.TypeNo)) + " " + string.Join(",", plc.Accessories.Cast<Accessory>().Select(a => a.TypeNo)) + " " + plc.ProgramFileName);
 
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log");
-            File.Delete(log);
             Click(main, "mnuSysBtnEditProgramFile");
             CommunicationManager.CommunicationManager.Default.ProgramFileList.Values.First().Editor.WaitForExit();
-            r.Add(Path.GetFileName(File.ReadAllText(log).Trim().Replace('\\', '/')));
+            r.Add(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log")).Last().Replace('\\', '/').Replace(DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder().Replace('\\', '/'), "<working folder>"));
 
             Drop(main, "Operator Interface", 400, 100);
             Drop(main, "Cable", 200, 300);
@@ -274,7 +272,7 @@ namespace GalroRia.Tests
         [Fact]
         public void EditProgramFileStartsTheEditorOnTheComponentsFile()
         {
-            Assert.Equal("Main.pjw", edit.Value[2]);
+            Assert.Equal("<working folder>/Main.pjw", edit.Value[2]);
         }
 
         [Fact]
