@@ -84,7 +84,7 @@ namespace DevComponents.DotNetBar
 
     public class PanelDockContainer : PanelEx { }
 
-    public class RibbonPanel : PanelEx { }
+    public class RibbonPanel : PanelEx { public RibbonPanel() { AutoScroll = true; } }
 
     public class ItemPanel : Panel, IItemHost
     {
@@ -292,7 +292,14 @@ namespace DevComponents.DotNetBar
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); title.Text = Text; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         void IItemHost.ItemsChanged() { ItemView.Schedule(this, ref pending, Rebuild); }
-        void Rebuild() { pending = false; ItemView.Rebuild(strip, Items); }
+        void Rebuild()
+        {
+            pending = false;
+            ItemView.Rebuild(strip, Items);
+            int w = Width;
+            while (w < 1000 && strip.GetPreferredSize(new Size(w, 0)).Height > Height - title.Height) w += 10;
+            Width = w;
+        }
     }
 
     public class RibbonSystemText
