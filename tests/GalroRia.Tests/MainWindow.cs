@@ -59,17 +59,22 @@ namespace GalroRia.Tests
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "GalroRia.Tests." + System.Diagnostics.Process.GetCurrentProcess().Id));
             bool provided = Provide();
             AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
+            string result = Timeout;
             try
             {
-                return ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
+                return result = ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
             }
             finally
             {
-                AppDomain.Unload(domain);
+                // a program stuck in its window is left behind (its thread does not keep the test run alive)
+                if (result != Timeout)
+                    AppDomain.Unload(domain);
                 if (provided)
                     Directory.Delete(Data, true);
             }
         }
+
+        const string Timeout = "TIMEOUT: the program did not end within three minutes";
 
         public string Start(string jobClass, string job, string[] args)
         {
@@ -110,8 +115,10 @@ namespace GalroRia.Tests
             Application.Idle += idle;
             System.Threading.Thread ui = new System.Threading.Thread(() => typeof(frmWCFMain).Assembly.GetType("GalroRia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args }));
             ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
-            ui.Join();
+            if (!ui.Join(TimeSpan.FromMinutes(3)))
+                return Timeout;
             Application.Idle -= idle;
             // the program's one-copy mutex is let go with the thread that took it
             GC.Collect();
