@@ -16,6 +16,7 @@ namespace GalroRia.Tests
     /// <summary>
     /// The drawing and the system manager tree of the started program: palette drops, cables, the right-click menus.
     /// </summary>
+    [Trait("Category", "Jobs")]
     public class DrawingJobsTests
     {
         static readonly Lazy<string[]> drawing = new Lazy<string[]>(() => MainWindow.Run(typeof(DrawingJobsTests), "Drawing").Split('|'));

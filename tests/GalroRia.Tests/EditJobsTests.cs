@@ -17,6 +17,7 @@ namespace GalroRia.Tests
     /// worked with the ribbon, the keyboard and the mouse on the drawing, and with their dialogs. Two
     /// runs of the program; each test checks its job's part of one of them.
     /// </summary>
+    [Trait("Category", "Jobs")]
     public class EditJobsTests
     {
         static readonly Lazy<string[]> clipboard = new Lazy<string[]>(() => MainWindow.Run(typeof(EditJobsTests), "Clipboard").Split('|'));

@@ -14,6 +14,7 @@ namespace GalroRia.Tests
     /// <summary>File menu and background jobs. Files go to a temp folder, and the backup folder under the
     /// application data folder is a temp one too; the shipped data beside the test host stays for the
     /// whole test (settings kept between runs) and its settings are put back afterwards.</summary>
+    [Trait("Category", "Jobs")]
     public class FileJobsTests : IDisposable
     {
         static readonly string Folder = Path.Combine(Path.GetTempPath(), "galroria-filejobs");

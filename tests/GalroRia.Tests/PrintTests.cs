@@ -13,6 +13,7 @@ using Xunit;
 
 namespace GalroRia.Tests
 {
+    [Trait("Category", "Jobs")]
     public class PrintTests
     {
         static readonly Lazy<string[]> printed = new Lazy<string[]>(() => MainWindow.Run(typeof(PrintTests), "PrintDrawing").Split('|'));

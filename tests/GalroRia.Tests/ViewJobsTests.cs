@@ -14,6 +14,7 @@ using Xunit;
 namespace GalroRia.Tests
 {
     /// <summary>Home-tab view jobs and the Help menu, driven through the main window.</summary>
+    [Trait("Category", "Jobs")]
     public class ViewJobsTests
     {
         static readonly List<string> seen = new List<string>();
