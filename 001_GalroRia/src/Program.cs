@@ -106,5 +106,17 @@ namespace GalroRia
 
         }
 
+        /// <summary>
+        /// Opens a document with the desktop's program for its type. Off Windows the runtime's shell open
+        /// starts no program, so the file is handed to xdg-open there.
+        /// </summary>
+        public static void OpenDocument(string file)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                System.Diagnostics.Process.Start(file);
+            else
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + file.Replace('\\', '/') + "\"") { UseShellExecute = false });
+        }
+
     }
 }

@@ -1202,7 +1202,7 @@ namespace GalroRia
 
             if (File.Exists(bomFile))
             {
-                Process.Start(bomFile);
+                Program.OpenDocument(bomFile);
             }
         }
 
@@ -1986,7 +1986,7 @@ namespace GalroRia
                 {
                     if (File.Exists(diagramFile))
                     {
-                        Process.Start(diagramFile);
+                        Program.OpenDocument(diagramFile);
                     }
                     else
                     {

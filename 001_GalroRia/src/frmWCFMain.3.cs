@@ -262,7 +262,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\{1}", Application.StartupPath, MultiLanguage.Default.GetMLString("README_FILE_NAME_0"));
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }
@@ -275,7 +275,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\{1}", Application.StartupPath, MultiLanguage.Default.GetMLString("REVHIST_FILE_NAME_0"));
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }
@@ -288,7 +288,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\{1}", Application.StartupPath, MultiLanguage.Default.GetMLString("REVINFO_FILE_NAME_0"));
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }
@@ -303,7 +303,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\URL\\UserRegistration.url", Application.StartupPath);
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }
@@ -316,7 +316,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\URL\\SoftwareUpgrades.url", Application.StartupPath);
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }
@@ -329,7 +329,7 @@ namespace GalroRia
                 string strPath = string.Format("{0}\\URL\\ContactUs.url", Application.StartupPath);
                 if (File.Exists(strPath))
                 {
-                    Process.Start(strPath);
+                    Program.OpenDocument(strPath);
                 }
             }
             catch { }

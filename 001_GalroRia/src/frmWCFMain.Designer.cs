@@ -410,7 +410,7 @@ namespace GalroRia
                 string helpFolderPath = System.Windows.Forms.Application.StartupPath + "\\ConfigurationData\\" + ConfigurationManager.Configuration.Default.Profiles[ProfileInfo].GetValue("HELP", "FILE NAME", string.Empty);
                 if (System.IO.File.Exists(helpFolderPath))
                 {
-                    System.Diagnostics.Process.Start(helpFolderPath);
+                    Program.OpenDocument(helpFolderPath);
                 }
             }
             catch

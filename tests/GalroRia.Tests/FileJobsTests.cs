@@ -285,7 +285,7 @@ namespace GalroRia.Tests
             }
         }
 
-        [Fact(Skip = "passes alone, but fails or hangs in some full runs after the other file jobs: open, to be found")]
+        [Fact]
         public void AutoSaveRecoveredAtNextStartWithWindowSizeAndLayoutKept()
         {
             Assert.StartsWith(Path.Combine(Folder, "config", "Talvinia", "WindCFG"), MainWindow.Run(typeof(FileJobsTests), "AutoSave").Replace('\\', '/'));

@@ -57,9 +57,16 @@ namespace GalroRia.Tests
             // backups and recovery files go to a folder of this test run, not the user's
             if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") == null)
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "GalroRia.Tests." + System.Diagnostics.Process.GetCurrentProcess().Id));
+            // the file dialogs start on the desktop folder named there, which must exist, or they stop on a message
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), desktop = Path.Combine(config, "Desktop");
+            if (!File.Exists(Path.Combine(config, "user-dirs.dirs")))
+            {
+                Directory.CreateDirectory(desktop);
+                File.WriteAllText(Path.Combine(config, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + desktop + "\"\n");
+            }
             bool provided = Provide();
             AppDomain domain = AppDomain.CreateDomain("GalroRia", null, AppDomain.CurrentDomain.SetupInformation);
-            string result = Timeout;
+            string result = null;
             try
             {
                 return result = ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
@@ -67,10 +74,24 @@ namespace GalroRia.Tests
             finally
             {
                 // a program stuck in its window is left behind (its thread does not keep the test run alive)
-                if (result != Timeout)
+                if (result == null || !result.StartsWith(Timeout))
                     AppDomain.Unload(domain);
                 if (provided)
                     Directory.Delete(Data, true);
+            }
+        }
+
+        /// <summary>Dialog, where a job that fails on a window leaves it to be cancelled.</summary>
+        static bool Works(Form modal)
+        {
+            try
+            {
+                return Dialog(modal);
+            }
+            catch (Exception e)
+            {
+                Unexpected = Unexpected ?? modal.Text + " " + e.Message;
+                return false;
             }
         }
 
@@ -88,7 +109,7 @@ namespace GalroRia.Tests
                 Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !(f is SplashForm) && !(f is frmWCFMain));
                 if (modal != null && closing)
                     modal.DialogResult = DialogResult.No;
-                else if (modal != null && (Dialog == null || !Dialog(modal)))
+                else if (modal != null && (Dialog == null || !Works(modal)))
                 {
                     Unexpected = Unexpected ?? modal.Text;
                     modal.DialogResult = DialogResult.Cancel;
@@ -118,7 +139,7 @@ namespace GalroRia.Tests
             ui.IsBackground = true;
             ui.Start();
             if (!ui.Join(TimeSpan.FromMinutes(3)))
-                return Timeout;
+                return Timeout + ", open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "' " + f.Visible + "/" + f.Modal)) + " after " + result;
             Application.Idle -= idle;
             // the program's one-copy mutex is let go with the thread that took it
             GC.Collect();

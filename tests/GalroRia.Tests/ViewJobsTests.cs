@@ -88,6 +88,7 @@ namespace GalroRia.Tests
         static string Bom(frmWCFMain main)
         {
             MainWindow.Dialog = Answer;
+            string opened = Opener();
             MainWindow.Click(main, "btnZoom100");
             Drop(main, "PLC", 100, 100);
             Drop(main, "HG", 400, 100);
@@ -119,7 +120,7 @@ namespace GalroRia.Tests
                 r += "|" + File.ReadAllLines(file, type == 1 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding(932))[3];
                 File.Delete(file);
             }
-            return r;
+            return r + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName));
         }
 
         static string View(frmWCFMain main)
@@ -177,13 +178,29 @@ namespace GalroRia.Tests
             return r + "|" + Seen() + "/" + main.treeElectricityConsumption.Nodes.Count;
         }
 
+        /// <summary>Puts an xdg-open first on the PATH that writes down the files it is given; returns that list's path.</summary>
+        static string Opener()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "GalroRia.Tests.opener"), opened = Path.Combine(dir, "opened");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+            File.Delete(opened);
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(dir))
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
         static string Help(frmWCFMain main)
         {
             MainWindow.Dialog = Answer;
             string updater = Path.Combine(Application.StartupPath, "EditorStandIn.exe"), log = Path.Combine(Application.StartupPath, "EditorStandIn.log");
+            string[] shipped = { "EditorStandIn.exe", "Readme.txt", "RevisionHistory.txt", "VersionInfo.txt", "URL/UserRegistration.url", "URL/SoftwareUpgrades.url", "URL/ContactUs.url" };
             bool copied = !File.Exists(updater);
-            if (copied)
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.exe"), updater);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "URL"));
+            foreach (string file in shipped.Where(f => copied))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+            string opened = Opener();
             string notify = Path.Combine(Application.StartupPath, "ConfigurationData/UpdateCheck.ini"), setting = File.ReadAllText(notify);
             File.WriteAllText(notify, setting.Replace("NOTIFY=F", "NOTIFY=T"));
             File.Delete(log);
@@ -198,13 +215,13 @@ namespace GalroRia.Tests
                     for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length <= n); i++)
                         System.Threading.Thread.Sleep(100);
                 }
-                return Seen() + "|" + string.Join(",", File.ReadAllLines(log));
+                return Seen() + "|" + string.Join(",", File.ReadAllLines(log)) + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName));
             }
             finally
             {
                 File.WriteAllText(notify, setting);
-                if (copied)
-                    File.Delete(updater);
+                foreach (string file in shipped.Where(f => copied))
+                    File.Delete(Path.Combine(Application.StartupPath, file));
                 File.Delete(log);
             }
         }
@@ -213,7 +230,7 @@ namespace GalroRia.Tests
         public void HelpMenuLinksAndTheUpdaterFromItsButtonsAndAtStartUp()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "Help").Split('|');
-            Assert.Equal(new[] { "", "/MAINTENANCE,/CHECK /WINDCFG /SHOWMSG,/CHECK /WINDCFG" }, r);
+            Assert.Equal(new[] { "", "/MAINTENANCE,/CHECK /WINDCFG /SHOWMSG,/CHECK /WINDCFG", "Help.html,Readme.txt,RevisionHistory.txt,VersionInfo.txt,UserRegistration.url,SoftwareUpgrades.url,ContactUs.url" }, r);
         }
 
         [Fact]
@@ -230,7 +247,7 @@ namespace GalroRia.Tests
             Assert.Equal("Error Check:The system configuration has no power supply./0", r[7]);
         }
 
-        [Fact(Skip = "hangs in some full runs (a message box after the viewer fails to start): open, to be found")]
+        [Fact]
         public void ErrorCheckConnectionDiagramBomPreviewAndExport()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "Bom").Split('|');
@@ -243,6 +260,7 @@ namespace GalroRia.Tests
             Assert.StartsWith("FC5A-D16RK1\tSlim CPU module 16 I/O\t1\t", r[5]);
             Assert.StartsWith("FC5A-D16RK1,Slim CPU module 16 I/O,1,", r[6]);
             Assert.StartsWith("FC5A-D16RK1;Slim CPU module 16 I/O;1;", r[7]);
+            Assert.Equal("Serial_PLC_HG.html,BOM.html", r[8]);
         }
     }
 }
