@@ -10,6 +10,7 @@ using GalroRia.Data;
 using GalroRia.Drawing;
 using GalroRia.Drawing.DrawObjects;
 using Xunit;
+using static GalroRia.Tests.MainWindow;
 
 namespace GalroRia.Tests
 {
@@ -22,41 +23,6 @@ namespace GalroRia.Tests
         static readonly Lazy<string[]> drawing = new Lazy<string[]>(() => MainWindow.Run(typeof(DrawingJobsTests), "Drawing").Split('|'));
         static readonly Lazy<string[]> tree = new Lazy<string[]>(() => MainWindow.Run(typeof(DrawingJobsTests), "Tree").Split('|'));
 
-        static DrawingManager Manager { get { return WCFManager.GetInstance().DrawingManager; } }
-
-        static void Settle()
-        {
-            for (int i = 0; i < 20; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
-        }
-
-        static void Raise(Control c, string method, EventArgs e)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
-
-        static void Mouse(MouseButtons button, Point down, Point up)
-        {
-            Raise(Manager.DrawSite, "OnMouseDown", new MouseEventArgs(button, 1, down.X, down.Y, 0));
-            Raise(Manager.DrawSite, "OnMouseMove", new MouseEventArgs(button, 0, up.X, up.Y, 0));
-            Raise(Manager.DrawSite, "OnMouseUp", new MouseEventArgs(button, 1, up.X, up.Y, 0));
-            Settle();
-        }
-
-        /// <summary>Drags the palette item of that text onto the drawing at (x, y): drag enter, then drop, as the side bar sends them.</summary>
-        static string Drop(frmWCFMain main, string text, int x, int y)
-        {
-            ButtonItem item = MainWindow.Field<SideBar>(main, "sideBarComponentList").Panels.Cast<BaseItem>().SelectMany(p => p.SubItems.Cast<BaseItem>()).OfType<ButtonItem>().First(i => i.Text == text);
-            Point screen = Manager.DrawSite.PointToScreen(new Point(x, y));
-            DragEventArgs e = new DragEventArgs(new DataObject(typeof(ButtonItem).FullName, item), 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
-            Raise(Manager.DrawSite, "OnDragEnter", e);
-            Raise(Manager.DrawSite, "OnDragDrop", e);
-            Settle();
-            return e.Effect.ToString();
-        }
 
         static Point Port(string type)
         {
@@ -65,7 +31,7 @@ namespace GalroRia.Tests
 
         static ContextMenuStrip RightClick(Point p)
         {
-            Mouse(MouseButtons.Right, p, p);
+            Mouse(p, p, MouseButtons.Right);
             return Manager.DrawSite.ContextMenuStrip;
         }
 
@@ -89,8 +55,8 @@ namespace GalroRia.Tests
             List<string> r = new List<string>();
             r.Add(Drop(main, "PLC", 100, 100) + Drop(main, "Operator Interface", 400, 100) + Drop(main, "Cable", 200, 300));
             DrawStraightCable cable = Manager.Components.List.OfType<DrawStraightCable>().First();
-            Mouse(MouseButtons.Left, cable.From.Point, Port("PLC"));
-            Mouse(MouseButtons.Left, cable.To.Point, Port("HG"));
+            Mouse(cable.From.Point, Port("PLC"));
+            Mouse(cable.To.Point, Port("HG"));
             r.Add(string.Join(",", ((CableComponent)cable.GetComponent()).AttachedComponents.Cast<string>()));
 
             r.Add(Items(RightClick(new Point(10, 600))) + " " + Ribbon(main));

@@ -9,6 +9,7 @@ using DevComponents.DotNetBar;
 using GalroRia.Common;
 using GalroRia.Data;
 using Xunit;
+using static GalroRia.Tests.MainWindow;
 
 namespace GalroRia.Tests
 {
@@ -34,43 +35,9 @@ namespace GalroRia.Tests
             return string.Join(",", DocumentManager.GetInstance().Components.List.Select(c => c.Name).OrderBy(n => n));
         }
 
-        /// <summary>Lets the ribbon take the state the program posts to it, and the drawing paint.</summary>
-        static void Settle()
-        {
-            for (int i = 0; i < 20; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
-        }
-
-        static void Raise(string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Manager.DrawingManager.DrawSite, new object[] { e });
-        }
-
-        /// <summary>Presses the mouse on the drawing at down, lets it go at up, and double-clicks there when twice.</summary>
-        static void Mouse(Point down, Point up, bool twice = false)
-        {
-            Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, down.X, down.Y, 0));
-            Raise("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, up.X, up.Y, 0));
-            Raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, up.X, up.Y, 0));
-            if (twice)
-                Raise("OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, up.X, up.Y, 0));
-            Settle();
-        }
-
         static void Click(frmWCFMain main, string item)
         {
             MainWindow.Click(main, item);
-            Settle();
-        }
-
-        static void Drop(frmWCFMain main, string text, int x, int y)
-        {
-            ButtonItem item = MainWindow.Field<SideBar>(main, "sideBarComponentList").Panels.Cast<BaseItem>().SelectMany(p => p.SubItems.Cast<BaseItem>()).OfType<ButtonItem>().First(i => i.Text == text);
-            Point screen = Manager.DrawingManager.DrawSite.PointToScreen(new Point(x, y));
-            Manager.DrawingManager.DrawingPan_DragDrop(null, new DragEventArgs(new DataObject("DevComponents.DotNetBar.ButtonItem", item), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
             Settle();
         }
 
@@ -91,11 +58,6 @@ namespace GalroRia.Tests
             return true;
         }
 
-        static T Field<T>(object f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
-        }
-
         static void Pick(Form search, string typeNo)
         {
             Field<TextBox>(search, "txtTypeNo").Text = typeNo;
@@ -114,8 +76,8 @@ namespace GalroRia.Tests
             List<string> r = new List<string>();
             Drop(main, "PLC", 100, 100);
             Drop(main, "Operator Interface", 400, 100);
-            Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
-            Raise("OnKeyUp", new KeyEventArgs(Keys.Control | Keys.A));
+            Raise(Manager.DrawingManager.DrawSite, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
+            Raise(Manager.DrawingManager.DrawSite, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.A));
             Settle();
             r.Add(Manager.DrawingManager.SelectedComponents.Count.ToString());
             Click(main, "mnuEditBtnCopy");
@@ -162,7 +124,7 @@ namespace GalroRia.Tests
             });
             script.Enqueue(f => Pick(f, "N16B1"));
             script.Enqueue(f => Pick(f, "PC1"));
-            Mouse(new Point(110, 110), new Point(110, 110), true);
+            Mouse(new Point(110, 110), new Point(110, 110), twice: true);
             StandardComponent plc = (StandardComponent)DocumentManager.GetInstance().Components.List[0];
             r.Add(plc.TypeNo + " " + string.Join(",", plc.OptionalUnits.Cast<OptionalUnit>().Select(u => u.TypeNo)) + " " + string.Join(",", plc.Accessories.Cast<Accessory>().Select(a => a.TypeNo)) + " " + plc.ProgramFileName);
 
@@ -181,7 +143,7 @@ namespace GalroRia.Tests
                 port.SelectedIndex = port.Items.Count - 1;
                 Field<Button>(f, "btnOK").PerformClick();
             });
-            Mouse(ports[0].MovingLocation, ports[0].MovingLocation, true);
+            Mouse(ports[0].MovingLocation, ports[0].MovingLocation, twice: true);
             r.Add(ports[0].Name + " " + ports[0].Initialized + " " + ports[0].Protocol);
 
             script.Enqueue(f =>
@@ -192,7 +154,7 @@ namespace GalroRia.Tests
                 Field<Button>(f, "btnOK").PerformClick();
             });
             script.Enqueue(f => f.DialogResult = DialogResult.OK);
-            Mouse(new Point(270, 184), new Point(270, 184), true);
+            Mouse(new Point(270, 184), new Point(270, 184), twice: true);
             script.Enqueue(f =>
             {
                 Field<RichTextBox>(f, "textBox").Text = "Line 1";

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using GalroRia.Drawing;
 
 namespace GalroRia.Tests
 {
@@ -31,6 +34,46 @@ namespace GalroRia.Tests
             if (!(bool)item.GetType().GetProperty("Enabled").GetValue(item))
                 throw new InvalidOperationException(name + " is disabled");
             item.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(item, null);
+        }
+
+        public static DrawingManager Manager { get { return WCFManager.GetInstance().DrawingManager; } }
+
+        /// <summary>Lets the ribbon take the state the program posts to it, and the drawing paint.</summary>
+        public static void Settle()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+        }
+
+        public static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>Presses the button on the drawing at down, lets it go at up, and double-clicks there when twice.</summary>
+        public static void Mouse(Point down, Point up, MouseButtons button = MouseButtons.Left, bool twice = false)
+        {
+            Raise(Manager.DrawSite, "OnMouseDown", new MouseEventArgs(button, 1, down.X, down.Y, 0));
+            Raise(Manager.DrawSite, "OnMouseMove", new MouseEventArgs(button, 0, up.X, up.Y, 0));
+            Raise(Manager.DrawSite, "OnMouseUp", new MouseEventArgs(button, 1, up.X, up.Y, 0));
+            if (twice)
+                Raise(Manager.DrawSite, "OnMouseDoubleClick", new MouseEventArgs(button, 2, up.X, up.Y, 0));
+            Settle();
+        }
+
+        /// <summary>Drags the palette item of that text onto the drawing at (x, y): drag enter, then drop, as the side bar sends them.</summary>
+        public static string Drop(frmWCFMain main, string text, int x, int y)
+        {
+            ButtonItem item = Field<SideBar>(main, "sideBarComponentList").Panels.Cast<BaseItem>().SelectMany(p => p.SubItems.Cast<BaseItem>()).OfType<ButtonItem>().First(i => i.Text == text);
+            Point screen = Manager.DrawSite.PointToScreen(new Point(x, y));
+            DragEventArgs e = new DragEventArgs(new DataObject(typeof(ButtonItem).FullName, item), 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            Raise(Manager.DrawSite, "OnDragEnter", e);
+            Raise(Manager.DrawSite, "OnDragDrop", e);
+            Settle();
+            return e.Effect.ToString();
         }
 
         public static readonly string Data = Path.Combine(Application.StartupPath, "ConfigurationData");

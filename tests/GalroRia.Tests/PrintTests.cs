@@ -24,13 +24,10 @@ namespace GalroRia.Tests
         /// </summary>
         static string PrintDrawing(frmWCFMain main)
         {
-            DrawingManager manager = WCFManager.GetInstance().DrawingManager;
             Control site = MainWindow.Field<Control>(main, "drawPanelSystemConfiguration");
-            foreach (var drop in new[] { new { Type = "PLC", X = 100 }, new { Type = "HG", X = 900 }, new { Type = "CABLE", X = 500 } })
-            {
-                Point screen = site.PointToScreen(new Point(drop.X, 100));
-                manager.DrawingPan_DragDrop(site, new DragEventArgs(new DataObject("DevComponents.DotNetBar.ButtonItem", new ButtonItem { Tag = drop.Type }), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
-            }
+            MainWindow.Drop(main, "PLC", 100, 100);
+            MainWindow.Drop(main, "Operator Interface", 900, 100);
+            MainWindow.Drop(main, "Cable", 500, 100);
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(site, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 500, 0) });
             for (int i = 0; i < 100 && !main.mnuFileBtnPrint.Enabled; i++)
             {
