@@ -4168,9 +4168,9 @@ namespace GalroRia
             record.ComponentName = powerSupply.Name;
             record.PowerSupplyElectricCapecity = GetUnitProperty(powerSupply).ElectricalCapacity;
             float total = 0;
-            foreach (Port port in powerSupply.Ports)
+            foreach (IDrawComponent attached in ((DrawComponent)drawComp).AttachedComponents)
             {
-                CableComponent cable = documentManager.GetComponent(port.CableComponentName) as CableComponent;
+                CableComponent cable = attached.GetComponent() as CableComponent;
                 if (cable == null || cable.NetworkType != NETWORK.POWERCABLE)
                 {
                     continue;

@@ -81,7 +81,7 @@ namespace GalroRia.Tests
         [Fact]
         public void ShippedCatalogueHoldsComponentsUnitsNetworksAndConnections()
         {
-            Assert.Equal(new[] { "PLC", "HG", "Barcode" }, ConfigurationManager.Default.StandardComponentProperties.Keys);
+            Assert.Equal(new[] { "PLC", "HG", "Barcode", "POWERSUPPLY" }, ConfigurationManager.Default.StandardComponentProperties.Keys);
             ComponentProperties plc = Catalogue("PLC");
             Assert.True(plc.ComponentDialogInfo.ConfigurePort);
             ComponentProperty cpu = (ComponentProperty)plc.Units["FC5A-D16RK1"];

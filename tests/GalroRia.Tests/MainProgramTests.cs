@@ -26,7 +26,7 @@ namespace GalroRia.Tests
             string[] parts = MainWindow.Run(typeof(MainProgramTests), "Parts").Split('|');
             Assert.Equal("Home", parts[0]);
             Assert.NotEqual("0", parts[1]);
-            Assert.Equal("PLC,Operator Interface,Barcode Reader,Cable,Text,Picture", parts[2]);
+            Assert.Equal("PLC,Operator Interface,Barcode Reader,Power Supply,Cable,Text,Picture", parts[2]);
             Assert.Equal("DrawingPanel", parts[3]);
             Assert.Contains("System Configuration", parts[4]);
         }

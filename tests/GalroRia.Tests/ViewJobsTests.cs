@@ -191,6 +191,34 @@ namespace GalroRia.Tests
             return opened;
         }
 
+        /// <summary>A power supply feeding a PLC and an operator interface through power cables (the INI's default cable network set to PowerCable while they are dropped).</summary>
+        static string Power(frmWCFMain main)
+        {
+            MainWindow.Dialog = Answer;
+            MainWindow.Click(main, "btnZoom100");
+            GalroRia.ConfigurationManager.IProfile ini = GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"];
+            Drop(main, "POWERSUPPLY", 100, 100);
+            Drop(main, "PLC", 300, 100);
+            Drop(main, "HG", 500, 100);
+            string network = ini.GetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "");
+            ini.SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "PowerCable");
+            Drop(main, "CABLE", 100, 300);
+            Drop(main, "CABLE", 300, 300);
+            ini.SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", network);
+            DrawingManager drawing = WCFManager.GetInstance().DrawingManager;
+            drawing.UpdateData();
+            GalroRia.Common.IConnector[][] power = drawing.Components.List.OfType<DrawStandardComponent>().Select(u => ((StandardComponent)u.GetComponent()).Connectors.ToArray()).ToArray();
+            DrawStraightCable[] cables = drawing.Components.List.OfType<DrawStraightCable>().ToArray();
+            for (int i = 0; i < 2; i++)
+            {
+                Mouse(cables[i].From.Point, power[0][i].ConnectorLocation);
+                Mouse(cables[i].To.Point, power[i + 1][0].ConnectorLocation);
+            }
+            MainWindow.Click(main, "btnPowerCheck");
+            DevComponents.AdvTree.Node root = main.treeElectricityConsumption.Nodes[0];
+            return Seen() + "|" + root.Text + "|" + string.Join(",", root.Nodes.Select(n => n.Text + " " + n.Cells.Last().Text)) + "|" + (root.Nodes.Last().Style == DevComponents.AdvTree.NodeStyles.Gray);
+        }
+
         static string Help(frmWCFMain main)
         {
             MainWindow.Dialog = Answer;
@@ -245,6 +273,13 @@ namespace GalroRia.Tests
             Assert.Equal("Black/Teal", r[5]);
             Assert.Equal("Customize Quick Access Toolbar.../Customize Quick Access Toolbar:Choose commands from:/True", r[6]);
             Assert.Equal("Error Check:The system configuration has no power supply./0", r[7]);
+        }
+
+        [Fact]
+        public void ElectricityConsumptionListsEachSupplysUnitsAndTotal()
+        {
+            string[] r = MainWindow.Run(typeof(ViewJobsTests), "Power").Split('|');
+            Assert.Equal(new[] { "", "StandardComponent1", "StandardComponent2 5,StandardComponent3 8,Total Amount 13", "True" }, r);
         }
 
         [Fact]
