@@ -104,7 +104,7 @@ namespace GalroRia.Tests
 
             CableComponentProperties cable;
             ConfigurationManager.Default.GetCableComponentProperties("CABLE", out cable);
-            Assert.Equal(new[] { "Serial", "Ethernet", "1:N Communication" }, cable.NetworkTypes);
+            Assert.Equal(new[] { "Serial", "Ethernet", "1:N Communication", "PowerCable" }, cable.NetworkTypes);
             NetworkProperty serial;
             ConfigurationManager.Default.GetNetworkProperty("Serial", out serial);
             Assert.Equal(new[] { "9600", "19200", "38400" }, serial.NetworkCommunicationSettings.BaudRates);
@@ -116,7 +116,7 @@ namespace GalroRia.Tests
             Combination plcHg = connection.Combinations.First(c => c.ComponentTypePorts.Count == 2);
             Assert.Equal("Serial_PLC_HG.html", plcHg.Diagram);
             Assert.Equal(new[] { "FC5A*", "HG2G*" }, plcHg.ComponentTypePorts.Select(p => p.TypeNo));
-            foreach (string network in cable.NetworkTypes)
+            foreach (string network in cable.NetworkTypes.Where(n => n != "PowerCable"))
                 ConfigurationManager.Default.GetConnectionProperty(network, out connection);
         }
 

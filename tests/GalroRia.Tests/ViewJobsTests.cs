@@ -10,6 +10,7 @@ using GalroRia.Data;
 using GalroRia.Drawing;
 using GalroRia.Drawing.DrawObjects;
 using Xunit;
+using static GalroRia.Tests.MainWindow;
 
 namespace GalroRia.Tests
 {
@@ -23,7 +24,7 @@ namespace GalroRia.Tests
         static bool Answer(Form f)
         {
             seen.Add(f.Text + ":" + string.Join("/", All(f).OfType<Label>().Select(l => l.Text)));
-            if (f.GetType().Name == "DialogForm" || f is GalroRia.ResourceManager.Dialogs.en_US.DlgGridSettings || f is DevComponents.DotNetBar.Ribbon.QatCustomizeDialog)
+            if (f.GetType().Name == "DialogForm" || f is GalroRia.ResourceManager.Dialogs.en_US.DlgGridSettings || f is GalroRia.ResourceManager.Dialogs.en_US.DlgEditCableComponent || f is DevComponents.DotNetBar.Ribbon.QatCustomizeDialog)
                 work.Dequeue()(f);
             else
                 f.DialogResult = DialogResult.OK;
@@ -57,13 +58,6 @@ namespace GalroRia.Tests
             ((Button)field("openSaveButton")).PerformClick();
         }
 
-        static void Mouse(Point down, Point up)
-        {
-            foreach (string m in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                Call(WCFManager.GetInstance().DrawingManager.DrawSite, m, new MouseEventArgs(MouseButtons.Left, 1, m == "OnMouseDown" ? down.X : up.X, m == "OnMouseDown" ? down.Y : up.Y, 0));
-            Settle();
-        }
-
         static void Settle(Func<bool> ready = null)
         {
             for (int i = 0; i < 25 || (ready != null && !ready() && i < 200); i++)
@@ -78,21 +72,14 @@ namespace GalroRia.Tests
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        static void Drop(frmWCFMain main, string type, int x, int y)
-        {
-            Point screen = MainWindow.Field<Control>(main, "drawPanelSystemConfiguration").PointToScreen(new Point(x, y));
-            DataObject data = new DataObject("DevComponents.DotNetBar.ButtonItem", new ButtonItem { Tag = type });
-            WCFManager.GetInstance().DrawingManager.DrawingPan_DragDrop(null, new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
-        }
-
         static string Bom(frmWCFMain main)
         {
             MainWindow.Dialog = Answer;
             string opened = Opener();
             MainWindow.Click(main, "btnZoom100");
             Drop(main, "PLC", 100, 100);
-            Drop(main, "HG", 400, 100);
-            Drop(main, "CABLE", 200, 300);
+            Drop(main, "Operator Interface", 400, 100);
+            Drop(main, "Cable", 200, 300);
             MainWindow.Click(main, "btnErrCheck");
             string r = Seen() + "|" + string.Join(",", main.errorListView.Items.Cast<ListViewItem>().Select(i => i.Text));
             main.errorListView.Items[0].Selected = true;
@@ -191,21 +178,30 @@ namespace GalroRia.Tests
             return opened;
         }
 
-        /// <summary>A power supply feeding a PLC and an operator interface through power cables (the INI's default cable network set to PowerCable while they are dropped).</summary>
+        /// <summary>A power supply feeding a PLC and an operator interface through two cables made power cables in their edit dialog.</summary>
         static string Power(frmWCFMain main)
         {
             MainWindow.Dialog = Answer;
             MainWindow.Click(main, "btnZoom100");
-            GalroRia.ConfigurationManager.IProfile ini = GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"];
-            Drop(main, "POWERSUPPLY", 100, 100);
+            Drop(main, "Power Supply", 100, 100);
             Drop(main, "PLC", 300, 100);
-            Drop(main, "HG", 500, 100);
-            string network = ini.GetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "");
-            ini.SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "PowerCable");
-            Drop(main, "CABLE", 100, 300);
-            Drop(main, "CABLE", 300, 300);
-            ini.SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", network);
+            Drop(main, "Operator Interface", 500, 100);
+            Drop(main, "Cable", 100, 300);
+            Drop(main, "Cable", 300, 300);
             DrawingManager drawing = WCFManager.GetInstance().DrawingManager;
+            for (int i = 0; i < 2; i++)
+            {
+                DrawStraightCable cable = drawing.Components.List.OfType<DrawStraightCable>().ElementAt(i);
+                Point middle = new Point((cable.From.Point.X + cable.To.Point.X) / 2, (cable.From.Point.Y + cable.To.Point.Y) / 2);
+                work.Enqueue(f =>
+                {
+                    ((GalroRia.ResourceManager.Dialogs.en_US.DlgEditCableComponent)f).NetworkType.SelectedItem = "PowerCable";
+                    ((GalroRia.ResourceManager.Dialogs.en_US.DlgEditCableComponent)f).btnOK.PerformClick();
+                });
+                Mouse(middle, middle, twice: true);
+            }
+            Seen();
+            string networks = string.Join(",", drawing.Components.List.OfType<DrawStraightCable>().Select(c => ((CableComponent)c.GetComponent()).NetworkType));
             drawing.UpdateData();
             GalroRia.Common.IConnector[][] power = drawing.Components.List.OfType<DrawStandardComponent>().Select(u => ((StandardComponent)u.GetComponent()).Connectors.ToArray()).ToArray();
             DrawStraightCable[] cables = drawing.Components.List.OfType<DrawStraightCable>().ToArray();
@@ -216,7 +212,7 @@ namespace GalroRia.Tests
             }
             MainWindow.Click(main, "btnPowerCheck");
             DevComponents.AdvTree.Node root = main.treeElectricityConsumption.Nodes[0];
-            return Seen() + "|" + root.Text + "|" + string.Join(",", root.Nodes.Select(n => n.Text + " " + n.Cells.Last().Text)) + "|" + (root.Nodes.Last().Style == DevComponents.AdvTree.NodeStyles.Gray);
+            return networks + "|" + Seen() + "|" + root.Text + "|" + string.Join(",", root.Nodes.Select(n => n.Text + " " + n.Cells.Last().Text)) + "|" + (root.Nodes.Last().Style == DevComponents.AdvTree.NodeStyles.Gray);
         }
 
         static string Help(frmWCFMain main)
@@ -279,7 +275,7 @@ namespace GalroRia.Tests
         public void ElectricityConsumptionListsEachSupplysUnitsAndTotal()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "Power").Split('|');
-            Assert.Equal(new[] { "", "StandardComponent1", "StandardComponent2 5,StandardComponent3 8,Total Amount 13", "True" }, r);
+            Assert.Equal(new[] { "PowerCable,PowerCable", "", "StandardComponent1", "StandardComponent2 5,StandardComponent3 8,Total Amount 13", "True" }, r);
         }
 
         [Fact]

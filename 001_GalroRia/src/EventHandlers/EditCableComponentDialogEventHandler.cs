@@ -15,8 +15,8 @@ namespace GalroRia.EventHandlers
 
     /// <summary>
     /// Edits a cable or multi-cable in place: name, comment, communication settings and, for
-    /// master/slave and device-number networks, the role of each connected port. The network
-    /// type and the number of components are shown but changed elsewhere.
+    /// master/slave and device-number networks, the role of each connected port, and its network
+    /// type, chosen from the catalogue's. The number of components is shown but changed elsewhere.
     /// </summary>
     public class EditCableComponentDialogEventHandler : IEventHandler
     {
@@ -54,9 +54,10 @@ namespace GalroRia.EventHandlers
         {
             cableDialog.ComponentName.Text = component.Name;
             cableDialog.txtComment.Text = ((Component)component).Comment;
-            cableDialog.NetworkType.Items.Add(network.NetworkType);
-            cableDialog.NetworkType.SelectedIndex = 0;
-            cableDialog.NetworkType.Enabled = false;
+            CableComponentProperties cableProperties;
+            GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetCableComponentProperties("CABLE", out cableProperties);
+            cableDialog.NetworkType.Items.AddRange(cableProperties.NetworkTypes.ToArray());
+            cableDialog.NetworkType.SelectedItem = network.NetworkType;
             cableDialog.NoOfComponents.Minimum = cableDialog.NoOfComponents.Maximum = network.NoOfComponents;
             cableDialog.NoOfComponents.Value = network.NoOfComponents;
             cableDialog.NoOfComponents.Enabled = false;
@@ -184,6 +185,15 @@ namespace GalroRia.EventHandlers
                 network.CommunicationSettings.StopBit = Convert.ToUInt16(cableDialog.StopBits.SelectedItem ?? network.CommunicationSettings.StopBit);
                 network.CommunicationSettings.Parity = Convert.ToString(cableDialog.Parity.SelectedItem ?? network.CommunicationSettings.Parity);
                 network.CommunicationSettings.FlowControl = Convert.ToString(cableDialog.FlowControl.SelectedItem ?? network.CommunicationSettings.FlowControl);
+            }
+            string networkType = Convert.ToString(cableDialog.NetworkType.SelectedItem);
+            if (networkType != string.Empty && networkType != network.NetworkType)
+            {
+                // the drawing manager redraws the cable for its new network when the component is updated
+                GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetNetworkProperty(networkType, out networkProperty);
+                Network data = component is MultiCableComponent ? ((MultiCableComponent)component).network : ((CableComponent)component).network;
+                data.NWProperty = networkProperty;
+                network.NetworkType = network.Name = networkType;
             }
             component.Name = name;
             ((Component)component).Comment = cableDialog.txtComment.Text;
