@@ -112,7 +112,10 @@ namespace GalroRia.Tests
             string result = null;
             try
             {
-                return result = ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
+                result = ((MainWindow)domain.CreateInstanceAndUnwrap(typeof(MainWindow).Assembly.FullName, typeof(MainWindow).FullName)).Start(jobClass.AssemblyQualifiedName, job, args);
+                if (result != null && result.StartsWith(Timeout))
+                    throw new TimeoutException(result);
+                return result;
             }
             finally
             {

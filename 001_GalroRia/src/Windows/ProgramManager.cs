@@ -306,6 +306,10 @@ namespace GalroRia.Windows
 
                 #region Adding Nodes
 
+                // Without a pending update, mono scrolls the tree's window as it expands and waits for the X server's
+                // answer, which the splash thread's message loop can take first: the window would never come up.
+                this.trvProgramManager.BeginUpdate();
+
                 // Root text starts empty; Update later sets it to the configuration file name
                 // without extension.
                 TreeNode hostNode = this.trvProgramManager.Nodes.Add(string.Empty);
@@ -351,6 +355,8 @@ namespace GalroRia.Windows
                 // Indexing by name only works because the root was given SYSCONFIGFOLDER as its
                 // Name above.
                 this.trvProgramManager.Nodes[SYSCONFIGFOLDER].ExpandAll();
+
+                this.trvProgramManager.EndUpdate();
 
                 #endregion
             }
