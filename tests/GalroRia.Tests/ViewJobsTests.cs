@@ -246,6 +246,8 @@ namespace GalroRia.Tests
                 File.WriteAllText(notify, setting);
                 foreach (string file in shipped.Where(f => copied))
                     File.Delete(Path.Combine(Application.StartupPath, file));
+                if (copied)
+                    Directory.Delete(Path.Combine(Application.StartupPath, "URL"));
                 File.Delete(log);
             }
         }
