@@ -102,12 +102,8 @@ namespace GalroRia.Tests
         static bool Answer(Form f)
         {
             shown.Add(f.GetType().Name);
-            FileDialog d = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
-            if (d != null)
-            {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
-            }
+            if (f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog)
+                Choose(f, file);
             else if (f.GetType().Name == "DlgEditStandardComponent")
             {
                 MainWindow.Field<ComboBox>(f, "ProgramFileName").Text = "Main";

@@ -41,11 +41,6 @@ namespace GalroRia.Tests
             Settle();
         }
 
-        static string Texts(Control c)
-        {
-            return string.Join(" ", c.Controls.Cast<Control>().Select(x => x is Label ? x.Text : Texts(x)).Where(t => t != ""));
-        }
-
         /// <summary>Works each dialog that opens with the next step of the script, once.</summary>
         static bool Work(Form f)
         {
@@ -163,9 +158,7 @@ namespace GalroRia.Tests
             Drop(main, "Text", 100, 400);
             script.Enqueue(f =>
             {
-                object d = Field<object>(f, "owner");
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Text = Path.Combine(Application.StartupPath, "ConfigurationData", "ImageNotFound.jpg");
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
+                Choose(f, Path.Combine(Application.StartupPath, "ConfigurationData", "ImageNotFound.jpg"));
             });
             Drop(main, "Picture", 300, 400);
             r.Add(string.Join(",", DocumentManager.GetInstance().Components.List.Where(c => !(c is StandardComponent)).Select(c => c.Name + (c is TextComponent ? " " + ((TextComponent)c).Text : c is PictureComponent ? " " + c.ImageName : "")).OrderBy(n => n)));

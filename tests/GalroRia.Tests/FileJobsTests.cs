@@ -48,16 +48,6 @@ namespace GalroRia.Tests
                 Directory.Delete(MainWindow.Data, true);
         }
 
-        static string Texts(Control c)
-        {
-            return string.Join(" ", c.Controls.Cast<Control>().Select(x => x is Label ? x.Text : Texts(x)).Where(s => s != ""));
-        }
-
-        static T Private<T>(object owner, Type type, string name)
-        {
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>Works the dialogs as a user would: file dialogs get path, message boxes answer; a dialog
         /// being worked is left alone while one it opened runs.</summary>
         static bool Work(Form f)
@@ -77,11 +67,10 @@ namespace GalroRia.Tests
         static bool Handle(Form f)
         {
             log.Add(f.GetType().Name);
-            object owner = f.GetType().DeclaringType == typeof(CommonDialog) ? Private<object>(f, f.GetType(), "owner") : null;
+            object owner = f.GetType().DeclaringType == typeof(CommonDialog) ? MainWindow.Field<object>(f, "owner") : null;
             if (owner is FileDialog)
             {
-                Private<ComboBox>(owner, typeof(FileDialog), "fileNameComboBox").Text = path;
-                Private<Button>(owner, typeof(FileDialog), "openSaveButton").PerformClick();
+                MainWindow.Choose(f, path);
                 return true;
             }
             if (owner is FolderBrowserDialog)
@@ -153,7 +142,7 @@ namespace GalroRia.Tests
                     MainWindow.Click(f, "btnRecover");
                     return true;
                 default:
-                    log.Add(Texts(f));
+                    log.Add(MainWindow.Texts(f));
                     break;
             }
             f.DialogResult = answer;

@@ -76,6 +76,23 @@ namespace GalroRia.Tests
             return e.Effect.ToString();
         }
 
+        /// <summary>The texts of the labels on c, in order.</summary>
+        public static string Texts(Control c)
+        {
+            return string.Join(" ", c.Controls.Cast<Control>().Select(x => x is Label ? x.Text : Texts(x)).Where(t => t != ""));
+        }
+
+        /// <summary>Types file into the file dialog shown as f, picks its file type (from 1) when one is given, and presses Open/Save.</summary>
+        public static void Choose(Form f, string file, int type = 0)
+        {
+            FileDialog dialog = Field<FileDialog>(f, "owner");
+            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            if (type > 0)
+                ((ComboBox)field("fileTypeComboBox")).SelectedIndex = type - 1;
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+        }
+
         public static readonly string Data = Path.Combine(Application.StartupPath, "ConfigurationData");
 
         /// <summary>Copies the shipped data beside the test host unless it is there already; true when it did (the caller deletes Data then).</summary>

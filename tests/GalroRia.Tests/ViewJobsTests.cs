@@ -44,20 +44,6 @@ namespace GalroRia.Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        static object Owner(Form f)
-        {
-            return f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
-
-        static void SaveAs(Form f, string file, int type)
-        {
-            object d = Owner(f);
-            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
-            ((ComboBox)field("fileTypeComboBox")).SelectedIndex = type - 1;
-            ((ComboBox)field("fileNameComboBox")).Text = file;
-            ((Button)field("openSaveButton")).PerformClick();
-        }
-
         static void Settle(Func<bool> ready = null)
         {
             for (int i = 0; i < 25 || (ready != null && !ready() && i < 200); i++)
@@ -102,7 +88,7 @@ namespace GalroRia.Tests
             {
                 string file = Path.Combine(Path.GetTempPath(), "bom" + type + ".txt");
                 int index = type;
-                work.Enqueue(f => SaveAs(f, file, index));
+                work.Enqueue(f => Choose(f, file, index));
                 MainWindow.Click(main, "btnExport");
                 r += "|" + File.ReadAllLines(file, type == 1 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding(932))[3];
                 File.Delete(file);
@@ -152,7 +138,7 @@ namespace GalroRia.Tests
             }
             MainWindow.Click(main, "buttonStyleOffice2007Black");
             r += "|" + ((DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer).ColorTable.InitialColorScheme;
-            work.Enqueue(f => { ((ColorDialog)Owner(f)).Color = Color.Teal; f.DialogResult = DialogResult.OK; });
+            work.Enqueue(f => { Field<ColorDialog>(f, "owner").Color = Color.Teal; f.DialogResult = DialogResult.OK; });
             MainWindow.Click(main, "buttonStyleCustom");
             r += "/" + MainWindow.Field<ColorPickerDropDown>(main, "buttonStyleCustom").SelectedColor.Name;
             Seen();
