@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GalroRia.Common;
 using GalroRia.CommunicationManager.Common;
 using GalroRia.CommunicationManager.DataObjects;
-using GalroRia.ConfigurationManager;
+using GalroRia.ConfigurationManagement;
 using ICom;
 
 namespace GalroRia.CommunicationManager
@@ -18,13 +18,11 @@ namespace GalroRia.CommunicationManager
     /// </summary>
     public class CommunicationManager
     {
-        private const string INI = "GalroRia.ini";
-
         /// <summary>
-        /// The INI sections listing the program file extensions of each editor (values starting with "."
-        /// under a type number prefix), with the editor's place in AppList (WINDLDR, TCE, NV2, GALRORIA).
+        /// The editors in AppList (WINDLDR, TCE, NV2, GALRORIA) by the application name the catalogue gives
+        /// each program file extension.
         /// </summary>
-        private static readonly (string Section, int App)[] EditorSections = { ("WINDLDR_FILEEXTENSION", 0), ("NV2_FILEEXTENSION", 2), ("NV3_FILEEXTENSION", 2) };
+        private static readonly Dictionary<string, int> Editors = new Dictionary<string, int> { { "LDR", 0 }, { "NV", 2 } };
 
         private static readonly CommunicationManager instance = new CommunicationManager();
 
@@ -78,21 +76,13 @@ namespace GalroRia.CommunicationManager
 
         private int EditorOf(string file, string typeNo)
         {
-            IProfile ini;
-            if (!Configuration.Default.Profiles.TryGetValue(INI, out ini))
-                return -1;
             string extension = Path.GetExtension(file);
-            foreach (var editor in EditorSections)
+            foreach (AppConfiguration entry in GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetAppConfiguration())
             {
-                Section section = ini.GetSection(editor.Section);
-                if (section == null || editor.App >= AppList.Count)
-                    continue;
-                foreach (KeyValuePair<string, string> entry in section.KeyValueItem)
-                {
-                    if (entry.Value.StartsWith(".") && string.Equals(entry.Value, extension, StringComparison.OrdinalIgnoreCase)
-                        && (string.IsNullOrEmpty(typeNo) || typeNo.StartsWith(entry.Key, StringComparison.OrdinalIgnoreCase)))
-                        return editor.App;
-                }
+                int app;
+                if (string.Equals(entry.Extention, extension, StringComparison.OrdinalIgnoreCase) && Editors.TryGetValue(entry.AppName, out app) && app < AppList.Count
+                    && (string.IsNullOrEmpty(typeNo) || typeNo.StartsWith(entry.TypeNo, StringComparison.OrdinalIgnoreCase)))
+                    return app;
             }
             return -1;
         }
@@ -152,7 +142,7 @@ namespace GalroRia.CommunicationManager
 
         private void SendToEditors(Messages message, IComSerialize data, IComSerialize tag = null)
         {
-            foreach (int app in EditorSections.Select(e => e.App).Distinct().Where(a => a < AppList.Count))
+            foreach (int app in Editors.Values.Where(a => a < AppList.Count))
                 Send(AppList[app].AppName, message, data, tag);
         }
 
@@ -396,7 +386,7 @@ namespace GalroRia.CommunicationManager
 
         public void UpdateAssociatedDevice(Device device)
         {
-            SendToEditors(Messages.WM_UPDATE_DEVICE, device);
+            UpdateDevice(device);
         }
 
         public void RemoveDevice(Device device, CrossReference crossReference)
