@@ -4166,7 +4166,7 @@ namespace GalroRia
             StandardComponent powerSupply = (StandardComponent)drawComp.GetComponent();
             PowerSupplyComponent record = new PowerSupplyComponent();
             record.ComponentName = powerSupply.Name;
-            record.PowerSupplyElectricCapecity = GetUnitProperty(powerSupply).ElectricalCapacity;
+            record.PowerSupplyElectricCapecity = powerSupply.Property.ElectricalCapacity;
             float total = 0;
             foreach (IDrawComponent attached in ((DrawComponent)drawComp).AttachedComponents)
             {
@@ -4182,7 +4182,7 @@ namespace GalroRia
                     {
                         PowerSupplyConnectedComponent connected = new PowerSupplyConnectedComponent();
                         connected.ComponentName = consumer.Name;
-                        float consumption = GetUnitProperty(consumer).ElectricityConsumption;
+                        float consumption = consumer.Property.ElectricityConsumption;
                         connected.ElectricConsumption = consumption.ToString();
                         record.ConnectedComponents.Add(connected);
                         total += consumption;
@@ -4193,15 +4193,6 @@ namespace GalroRia
             record.isOverLoaded = total > record.PowerSupplyElectricCapecity;
             isPowerSupplyOverloaded |= record.isOverLoaded;
             PowerSupplies.Add(record);
-        }
-
-        private static ComponentProperty GetUnitProperty(StandardComponent component)
-        {
-            ComponentProperties componentProperties;
-            IProperty unitProperty;
-            GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(component.ComponentType, out componentProperties);
-            componentProperties.GetUnitProperty(component.TypeNo, out unitProperty);
-            return (ComponentProperty)unitProperty;
         }
 
         /// <summary>

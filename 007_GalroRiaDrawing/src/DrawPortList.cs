@@ -31,12 +31,7 @@ namespace GalroRia.Drawing
 
         public bool Hit(Point p)
         {
-            foreach (T item in List)
-            {
-                if (item.Hit(p))
-                    return true;
-            }
-            return false;
+            return IsSomeComponentHit(p);
         }
 
         public void SetHovered(bool hovered, Point pt, bool connectionEffect)

@@ -129,6 +129,9 @@ namespace DevComponents.DotNetBar
         internal override void PerformClick()
         {
             base.PerformClick();
+            // the picker counts as dropped down while its colour dialog is open
+            Expanded = true;
+            OnExpandChange();
             using (ColorDialog d = new ColorDialog { Color = SelectedColor })
                 if (d.ShowDialog() == DialogResult.OK)
                 {
@@ -136,6 +139,8 @@ namespace DevComponents.DotNetBar
                     SelectedColor = d.Color;
                     if (SelectedColorChanged != null) SelectedColorChanged(this, EventArgs.Empty);
                 }
+            Expanded = false;
+            OnExpandChange();
         }
     }
 
@@ -239,7 +244,7 @@ namespace DevComponents.DotNetBar
         public Command Command
         {
             get { return command; }
-            set { command = value; if (value != null) value.Items.Add(this); }
+            set { command = value; if (value != null) value.Attach(this); }
         }
         internal void UserChanged(int v) { Value = v; if (command != null) command.Execute(this); }
     }
@@ -270,14 +275,26 @@ namespace DevComponents.DotNetBar
         string text;
         internal readonly List<BaseItem> Items = new List<BaseItem>();
         public event EventHandler Executed;
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public string Text { get { return text; } set { text = value; foreach (BaseItem i in Items) i.Text = value; } }
         public void SetValue(string propertyName, object value)
         {
+            values[propertyName] = value;
             foreach (BaseItem i in Items)
-            {
-                PropertyInfo p = i.GetType().GetProperty(propertyName);
-                try { p.SetValue(i, Convert.ChangeType(value, p.PropertyType), null); } catch (Exception) { }
-            }
+                Apply(i, propertyName, value);
+        }
+        /// <summary>An item bound to the command takes its text and the values set on it so far.</summary>
+        internal void Attach(BaseItem item)
+        {
+            Items.Add(item);
+            if (text != null) item.Text = text;
+            foreach (KeyValuePair<string, object> v in values)
+                Apply(item, v.Key, v.Value);
+        }
+        static void Apply(BaseItem i, string propertyName, object value)
+        {
+            PropertyInfo p = i.GetType().GetProperty(propertyName);
+            try { p.SetValue(i, Convert.ChangeType(value, p.PropertyType), null); } catch (Exception) { }
         }
         internal void Execute(object sender) { if (Executed != null) Executed(sender, EventArgs.Empty); }
     }

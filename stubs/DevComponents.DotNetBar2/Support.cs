@@ -357,6 +357,3 @@ namespace DevComponents.DotNetBar.Metro.ColorTables
         public Color BaseColor { get; private set; }
     }
 }
-
-// Imported by the main form but nothing of them is used.
-namespace DevComponents.DotNetBar.SuperGrid.Style { internal class Unused { } }

@@ -130,14 +130,6 @@ namespace TCE.Windows
     }
 }
 
-namespace TCE.ICore.Interfaces
-{
-    // The program imports this namespace without using anything from it.
-    internal interface INamespace
-    {
-    }
-}
-
 namespace TCE.ICore.EvtArgs
 {
     public class DeviceEventArgs : EventArgs

@@ -193,7 +193,7 @@ namespace GalroRia.EventHandlers
                 GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetNetworkProperty(networkType, out networkProperty);
                 Network data = component is MultiCableComponent ? ((MultiCableComponent)component).network : ((CableComponent)component).network;
                 data.NWProperty = networkProperty;
-                network.NetworkType = network.Name = networkType;
+                data.Name = network.NetworkType = networkType;
             }
             component.Name = name;
             ((Component)component).Comment = cableDialog.txtComment.Text;
