@@ -61,9 +61,5 @@ namespace GalroRia
             _Graphics.Dispose();
             _Page.Dispose();
         }
-
-        public override void OnEndPrint(PrintDocument document, PrintEventArgs e)
-        {
-        }
     }
 }
