@@ -88,7 +88,18 @@ namespace DevComponents.DotNetBar
         bool isChecked;
         public ButtonItem() { Shortcuts = new ShortcutsCollection(); }
         public ButtonItem(string name, string text) : this() { Name = name; Text = text; }
-        public bool Checked { get { return isChecked; } set { isChecked = value; OnChanged(); } }
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value; OnChanged();
+                // checking an item of an option group unchecks the other items of that group
+                if (value && !string.IsNullOrEmpty(OptionGroup) && Owner is BaseItem)
+                    foreach (BaseItem i in ((BaseItem)Owner).SubItems)
+                        if (i != this && i is ButtonItem && ((ButtonItem)i).OptionGroup == OptionGroup) ((ButtonItem)i).Checked = false;
+            }
+        }
         public ShortcutsCollection Shortcuts { get; private set; }
         public string OptionGroup { get; set; }
         public eButtonStyle ButtonStyle { get; set; }
@@ -104,9 +115,8 @@ namespace DevComponents.DotNetBar
         public bool Expanded { get; internal set; }
         internal override void PerformClick()
         {
-            if (!string.IsNullOrEmpty(OptionGroup) && Owner is BaseItem)
-                foreach (BaseItem i in ((BaseItem)Owner).SubItems)
-                    if (i is ButtonItem && ((ButtonItem)i).OptionGroup == OptionGroup) ((ButtonItem)i).Checked = i == this;
+            if (!string.IsNullOrEmpty(OptionGroup))
+                Checked = true;
             base.PerformClick();
         }
     }

@@ -29,7 +29,11 @@ namespace DevComponents.DotNetBar.Controls
         public object CheckValue { get; set; }
     }
 
-    public class ComboBoxEx : ComboBox { }
+    public class ComboBoxEx : ComboBox
+    {
+        // the real control draws its own items in owner-draw mode; here the plain ComboBox draws them
+        public new DrawMode DrawMode { get; set; }
+    }
 
     public class DataGridViewX : DataGridView { }
 }
