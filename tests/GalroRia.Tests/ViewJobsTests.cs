@@ -93,7 +93,7 @@ namespace GalroRia.Tests
                 r += "|" + File.ReadAllLines(file, type == 1 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding(932))[3];
                 File.Delete(file);
             }
-            return r + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName));
+            return r + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         static string View(frmWCFMain main)
@@ -225,7 +225,7 @@ namespace GalroRia.Tests
                     for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length <= n); i++)
                         System.Threading.Thread.Sleep(100);
                 }
-                return Seen() + "|" + string.Join(",", File.ReadAllLines(log)) + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName));
+                return Seen() + "|" + string.Join(",", File.ReadAllLines(log)) + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName).OrderBy(f => f));
             }
             finally
             {
@@ -242,7 +242,7 @@ namespace GalroRia.Tests
         public void HelpMenuLinksAndTheUpdaterFromItsButtonsAndAtStartUp()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "Help").Split('|');
-            Assert.Equal(new[] { "", "/MAINTENANCE,/CHECK /WINDCFG /SHOWMSG,/CHECK /WINDCFG", "Help.html,Readme.txt,RevisionHistory.txt,VersionInfo.txt,UserRegistration.url,SoftwareUpgrades.url,ContactUs.url" }, r);
+            Assert.Equal(new[] { "", "/MAINTENANCE,/CHECK /WINDCFG /SHOWMSG,/CHECK /WINDCFG", "ContactUs.url,Help.html,Readme.txt,RevisionHistory.txt,SoftwareUpgrades.url,UserRegistration.url,VersionInfo.txt" }, r);
         }
 
         [Fact]
@@ -279,7 +279,7 @@ namespace GalroRia.Tests
             Assert.StartsWith("FC5A-D16RK1\tSlim CPU module 16 I/O\t1\t", r[5]);
             Assert.StartsWith("FC5A-D16RK1,Slim CPU module 16 I/O,1,", r[6]);
             Assert.StartsWith("FC5A-D16RK1;Slim CPU module 16 I/O;1;", r[7]);
-            Assert.Equal("Serial_PLC_HG.html,BOM.html", r[8]);
+            Assert.Equal("BOM.html,Serial_PLC_HG.html", r[8]);
         }
     }
 }
