@@ -14,6 +14,7 @@ namespace GalroRia
     class PasteCommand : ICommand
     {
         protected DataComponents<IComponent> state;
+        bool pasted;
         string COPY = GalroRia.ResourceManager.MultiLanguage.Default.GetMLString("COPY_1");
         string OF = GalroRia.ResourceManager.MultiLanguage.Default.GetMLString("OF_0");
 
@@ -55,8 +56,8 @@ namespace GalroRia
         }
        
         /// <summary>
-        /// Removes the pasted components by their current names, then shifts them back by 20 and
-        /// strips the copy prefix that matches the current counter value.
+        /// Removes the pasted components by their names. They keep their place and names, so Redo
+        /// brings the paste back as it was.
         /// </summary>
         public void Undo()
         {
@@ -64,26 +65,25 @@ namespace GalroRia
             {
                 DocumentManager.GetInstance().DeleteComponent(component.Name);
             }
-
-            // This must come after the deletes, because the deletes look components up by their
-            // prefixed names, which this call removes.
-            ShiftComponetsPosition(-20, this.state);
-            // Decrementing only brings back the counter used for this paste if Redo advanced it
-            // exactly once in total.
-            UndoRedoManager.Default.ClipBoard.CopyCounter--;
             DocumentManager.GetInstance().NotifyObservers();
         }
 
         /// <summary>
-        /// Gives each component the first name of the form "&lt;COPY&gt; (n) &lt;OF&gt;
-        /// &lt;name&gt;" that is not used in the active document, raising the shared counter until
-        /// a free n is found.
+        /// On the paste itself, gives each component the first name of the form "&lt;COPY&gt; (n)
+        /// &lt;OF&gt; &lt;name&gt;" that is not used in the active document, raising the shared
+        /// counter until a free n is found. A redo after Undo adds the components again as the
+        /// paste left them.
         /// </summary>
         public void Redo()
         {
             string name;
             foreach (IComponent component in this.state.List)
             {
+                if (pasted)
+                {
+                    DocumentManager.GetInstance().AddComponent(component.Name, component);
+                    continue;
+                }
 
                 // The loop ends because every taken name raises the counter, and the document
                 // holds a finite set of names.
@@ -133,6 +133,7 @@ namespace GalroRia
                 }
                 DocumentManager.GetInstance().AddComponent(component.Name, component);
             }
+            pasted = true;
             DocumentManager.GetInstance().NotifyObservers();
         }
 

@@ -30,9 +30,14 @@ namespace GalroRia.Tests
 
         static WCFManager Manager { get { return WCFManager.GetInstance(); } }
 
-        static string Names()
+        static string Names(Func<IComponent, string> text = null)
         {
-            return string.Join(",", DocumentManager.GetInstance().Components.List.Select(c => c.Name).OrderBy(n => n));
+            return string.Join(",", DocumentManager.GetInstance().Components.List.Select(text ?? (c => c.Name)).OrderBy(n => n));
+        }
+
+        static string Places()
+        {
+            return Names(c => c.Name + " " + c.StartXCoordinate + " " + c.StartYCoordinate);
         }
 
         static void Click(frmWCFMain main, string item)
@@ -79,10 +84,13 @@ namespace GalroRia.Tests
             r.Add(main.mnuEditBtnPaste.Enabled + " " + ((DataComponents<IComponent>)UndoRedoManager.Default.ClipBoard.Data).List.Count);
             Click(main, "mnuEditBtnPaste");
             r.Add(Names());
+            string pasted = Places();
             Click(main, "btnUndo");
             r.Add(Names());
             Click(main, "btnRedo");
-            r.Add(Names());
+            Click(main, "btnUndo");
+            Click(main, "btnRedo");
+            r.Add(Places());
             Mouse(new Point(110, 110), new Point(110, 110));
             Click(main, "mnuEditBtnCut");
             r.Add(Names());
@@ -93,6 +101,7 @@ namespace GalroRia.Tests
             r.Add(Names());
             Click(main, "mnuEditBtnClearSysConfig");
             r.Add(Names());
+            r.Add(pasted);
             return string.Join("|", r);
         }
 
@@ -192,7 +201,9 @@ namespace GalroRia.Tests
         [Fact]
         public void RedoPastesAgain()
         {
-            Assert.Equal(4, clipboard.Value[4].Split(',').Length);
+            // each redo brings the copies back where the paste put them, with the names it gave them
+            Assert.Equal(clipboard.Value[9], clipboard.Value[4]);
+            Assert.Contains("Copy (1) of StandardComponent1 ", clipboard.Value[4]);
         }
 
         [Fact]
