@@ -43,6 +43,8 @@ namespace GalroRia.Data
         private List<string> optionalUnitsList = new List<string>();
         private List<string> accessoryList = new List<string>();
         public bool validateProgramFileName = false;
+        // The name the edited component has in the document, which a rename has not changed yet.
+        public string oldName = string.Empty;
         #endregion
         #region Constructor
 
@@ -1355,10 +1357,10 @@ namespace GalroRia.Data
             
 
             // The duplicate check runs only when validateProgramFileName is set, and only when the
-            // name differs from the one stored on the document's component of the same name.
+            // name differs from the one stored on the document's component named oldName.
             if (validateProgramFileName)
             {
-                IComponent oldComp = DocumentManager.GetInstance().ActiveDocument.Components.FindComponent(Name);
+                IComponent oldComp = DocumentManager.GetInstance().ActiveDocument.Components.FindComponent(oldName);
                 if (oldComp.ProgramFileName != programFileName)
                     if (IsProgramFileExist(this.ProgramFileName))
                         return new Error("1", Name, ResourceManager.MultiLanguage.Default.GetMLString("SAME_PROGRAM_FILE_NAME_AL_0"));

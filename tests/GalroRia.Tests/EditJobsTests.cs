@@ -117,6 +117,7 @@ namespace GalroRia.Tests
                 Field<Button>(f, "btnAdd").PerformClick();
                 Tab(f, "AccessoryTab");
                 Field<Button>(f, "btnAddAccessory").PerformClick();
+                Field<TextBox>(f, "ComponentName").Text = "Press";
                 Field<ComboBox>(f, "ProgramFileName").Text = "Main";
                 Field<Button>(f, "btnOK").PerformClick();
             });
@@ -130,7 +131,7 @@ namespace GalroRia.Tests
             script.Enqueue(f => Pick(f, "PC1"));
             Mouse(new Point(110, 110), new Point(110, 110), twice: true);
             StandardComponent plc = (StandardComponent)DocumentManager.GetInstance().Components.List[0];
-            r.Add(plc.TypeNo + " " + string.Join(",", plc.OptionalUnits.Cast<OptionalUnit>().Select(u => u.TypeNo)) + " " + string.Join(",", plc.Accessories.Cast<Accessory>().Select(a => a.TypeNo)) + " " + plc.ProgramFileName);
+            r.Add(plc.Name + " " + plc.TypeNo + " " + string.Join(",", plc.OptionalUnits.Cast<OptionalUnit>().Select(u => u.TypeNo)) + " " + string.Join(",", plc.Accessories.Cast<Accessory>().Select(a => a.TypeNo)) + " " + plc.ProgramFileName);
 
             Click(main, "mnuSysBtnEditProgramFile");
             CommunicationManager.CommunicationManager.Default.ProgramFileList.Values.First().Editor.WaitForExit();
@@ -230,7 +231,7 @@ namespace GalroRia.Tests
         {
             string[] r = edit.Value;
             Assert.Equal("0 False", r[0]);
-            Assert.Equal("FC5A-D16RK1 FC4A-N16B1 FC4A-PC1 Main.pjw", r[1]);
+            Assert.Equal("Press FC5A-D16RK1 FC4A-N16B1 FC4A-PC1 Main.pjw", r[1]);
             Assert.Equal("Link,PictureComponent1 PictureComponent1.jpg,TextComponent1 Line 1", r[4]);
             Assert.Contains("The component name must not be blank.", r[5]);
             Assert.Equal(9, r[5].Split(new[] { "; " }, StringSplitOptions.None).Length);

@@ -1488,6 +1488,7 @@ namespace GalroRia.EventHandlers
                 // the listed program files (SelectedIndex -1). Entries picked from the list count
                 // as already known.
                 this.ValidateStandardComponent.validateProgramFileName = ((this.componentPropertiesDialog.ProgramFileName.SelectedIndex == -1) ? true : false);
+                this.ValidateStandardComponent.oldName = this.selectedComponent.Name;
                 IError error = this.ValidateStandardComponent.Validate();
 
                 // Neither clearing waits for the error check below, so it takes effect even when
