@@ -162,6 +162,9 @@ namespace GalroRia
             }
 
             CommunicationManager.CommunicationManager.Default.AddFile(item);
+            // The component's list is built again on each call, so an edit that comes here again
+            // does not add its entries a second time.
+            component.ProgramFiles.Clear();
             // An HG panel that is not ".pjw" also gets one tag file per controller slave on its
             // ports, named after the panel's program file.
             if (!component.ProgramFileName.Contains(".pjw") && component.ComponentType == "HG")

@@ -135,7 +135,7 @@ namespace GalroRia.Tests
 
             Click(main, "mnuSysBtnEditProgramFile");
             CommunicationManager.CommunicationManager.Default.ProgramFileList.Values.First().Editor.WaitForExit();
-            r.Add(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log")).Last().Replace('\\', '/').Replace(DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder().Replace('\\', '/'), "<working folder>"));
+            r.Add(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log")).Last().Replace('\\', '/').Replace(DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder().Replace('\\', '/'), "<working folder>") + " " + plc.ProgramFiles.Count);
 
             Drop(main, "Operator Interface", 400, 100);
             Drop(main, "Cable", 200, 300);
@@ -240,7 +240,8 @@ namespace GalroRia.Tests
         [Fact]
         public void EditProgramFileStartsTheEditorOnTheComponentsFile()
         {
-            Assert.Equal("<working folder>/Main.pjw", edit.Value[2]);
+            // the component keeps one entry for its file however often the file is edited
+            Assert.Equal("<working folder>/Main.pjw 1", edit.Value[2]);
         }
 
         [Fact]
