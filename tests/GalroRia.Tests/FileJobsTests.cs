@@ -128,6 +128,7 @@ namespace GalroRia.Tests
                     log.Add("interval " + MainWindow.Field<Control>(f, "autoSaveInterval").Enabled);
                     MainWindow.Field<CheckBox>(f, "chkAutomaticFileSave").Checked = true;
                     MainWindow.Field<NumericUpDown>(f, "autoSaveInterval").Value = 7;
+                    log.Add(MainWindow.Field<ButtonItem>(f, "btnResources").Text);
                     MainWindow.Click(f, "btnDefaultPath");
                     MainWindow.Click(f, "btnResources");
                     MainWindow.Click(f, "btnAbout");
@@ -241,7 +242,7 @@ namespace GalroRia.Tests
         [Fact]
         public void OptionsAboutAndExitWritingSettings()
         {
-            Assert.Equal(Folder + ",True,420000|True,QAT=,INTERVAL=7,DEFAULT=" + Folder + "|DlgOptionsDialog;interval False;DialogForm;DlgAbout;GalroRia,1.00,User,GalroRia;DlgAbout;GalroRia,1.00,User,GalroRia",
+            Assert.Equal(Folder + ",True,420000|True,QAT=,INTERVAL=7,DEFAULT=" + Folder + "|DlgOptionsDialog;interval False;Resources;DialogForm;DlgAbout;GalroRia,1.00,User,GalroRia;DlgAbout;GalroRia,1.00,User,GalroRia",
                 MainWindow.Run(typeof(FileJobsTests), "OptionsAboutExit"));
         }
 

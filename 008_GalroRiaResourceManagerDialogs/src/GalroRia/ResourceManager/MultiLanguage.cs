@@ -373,9 +373,9 @@ namespace GalroRia.ResourceManager
                         foreach (BaseItem Item in ((ItemPanel)Ctrl).Items)
                         {
                             // Buttons are matched by exact type, while labels and check boxes also
-                            // match subclasses. Every matched item must have a tag.
-                            if(Item.GetType().Equals(typeof(ButtonItem)) ||
-                                Item is LabelItem || Item is CheckBoxItem)
+                            // match subclasses. An item without a tag is skipped.
+                            if(Item.Tag != null && (Item.GetType().Equals(typeof(ButtonItem)) ||
+                                Item is LabelItem || Item is CheckBoxItem))
                                 Item.Text = GetMLString(GetTextPart((Item.Tag).ToString(), TextPart.DISPLAY_TEXT));
                         }
                     }
