@@ -671,7 +671,6 @@ namespace GalroRia.Drawing
             component.SetText(ComponentType);
             component.SetDrawingSite(DrawingPanel);
             component.SetImage(image);
-            Components.Add(component);
             DrawingPanel.Invalidate();
             string comType = component.GetWCFType().ToUpper();
 
@@ -679,8 +678,8 @@ namespace GalroRia.Drawing
             {
                 try
                 {
-                    // A failed add leaves the component without its data object, so the casts that
-                    // follow would throw for that item.
+                    // A failed add (no open document) leaves the component without its data object,
+                    // so the casts that follow throw before it joins Components and is drawn.
                     component.SetComponent(documentManager.AddComponent(component.GetWCFType()));
                 }
                 catch
@@ -690,6 +689,7 @@ namespace GalroRia.Drawing
                 ((StandardComponent)component.GetComponent()).ComponentType = ComponentType;
                 ((StandardComponent)component.GetComponent()).SetDefaultProperty();
                 component.SetComponent(component.GetComponent());
+                Components.Add(component);
             }
             else if (comType == "PICTURECOMPONENT")
             {
@@ -704,6 +704,7 @@ namespace GalroRia.Drawing
                 ((PictureComponent)component.GetComponent()).ComponentType = ComponentType;
                 ((PictureComponent)component.GetComponent()).SetDefaultProperty();
                 component.SetComponent(component.GetComponent());
+                Components.Add(component);
                 // A new picture is selected and passed at once to the edit delegate, which must be
                 // set before anything is dropped.
                 component.SetSelected(true);
@@ -724,6 +725,7 @@ namespace GalroRia.Drawing
                 ((TextComponent)component.GetComponent()).ComponentType = ComponentType;
                 ((TextComponent)component.GetComponent()).SetDefaultProperty();
                 component.SetComponent(component.GetComponent());
+                Components.Add(component);
                 // Text components are added to the selected list without SetSelected, unlike
                 // pictures.
                 selectedComponents.Add(component);
@@ -772,6 +774,7 @@ namespace GalroRia.Drawing
 
                     ((MultiCableComponent)compo).NWProperty = nProp;
                 }           
+                Components.Add(component);
             }
             return component;
         }

@@ -172,7 +172,17 @@ namespace GalroRia.Tests
             r += Menu(main, "mnuFileBtnSave", "a.wcf") + "|" + Menu(main, "mnuFileBtnSaveAs", "b.wcf") + "|";
             WCFManager.GetInstance().CreateDrawComponent(new Point(400, 20), "PLC");
             answer = DialogResult.Yes;
-            r += Menu(main, "mnuFileBtnClose") + "|" + Menu(main, "mnuFileBtnOpen", "a.wcf") + "|";
+            r += Menu(main, "mnuFileBtnClose") + "|";
+            // a palette item dropped with no document open fails (mono reports the drop's exception) and leaves a drawing that still paints
+            try
+            {
+                MainWindow.Drop(main, "PLC", 100, 100);
+            }
+            catch (TargetInvocationException)
+            {
+            }
+            MainWindow.Raise(MainWindow.Manager.DrawSite, "OnPaint", new PaintEventArgs(Graphics.FromImage(new Bitmap(50, 50)), new Rectangle(0, 0, 50, 50)));
+            r += Menu(main, "mnuFileBtnOpen", "a.wcf") + "|";
             BaseItem mru = MainWindow.Field<ItemContainer>(main, "mruFileContainer").SubItems.Cast<BaseItem>().First(i => i.Text == path.Replace("a.wcf", "b.wcf"));
             mru.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mru, null);
             r += Doc() + "|";
