@@ -54,7 +54,7 @@ namespace GalroRia.Data
             : this(name)
         {
             ArchieveManager archieveManager = new ArchieveManager();
-            SystemConfigurationName = name + ".sys";
+            SystemConfigurationName = name + ".wcf";
             FileProperties.FileName = SystemConfigurationName;
             systemConfiguration.WorkingFolder = archieveManager.CreateWorkingDirectory(ConfigurationManager.Default.ApplicationPath + "\\" + ApplicationConstant.TEMPFOLDER);
             SetBackUpWorkingFolder(archieveManager.CreateBackupWorkingDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)));
@@ -72,7 +72,8 @@ namespace GalroRia.Data
         }
 
         /// <summary>
-        /// File name of the configuration in the working folder, e.g. "Plant.sys".
+        /// File name of the configuration in the working folder, e.g. "Plant.sys"; before the first
+        /// save, the .wcf name that Save offers (e.g. "System1.wcf").
         /// </summary>
         public string SystemConfigurationName
         {

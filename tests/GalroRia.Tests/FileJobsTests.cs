@@ -70,7 +70,8 @@ namespace GalroRia.Tests
             object owner = f.GetType().DeclaringType == typeof(CommonDialog) ? MainWindow.Field<object>(f, "owner") : null;
             if (owner is FileDialog)
             {
-                MainWindow.Choose(f, path);
+                // a folder takes the name the dialog offers
+                MainWindow.Choose(f, Directory.Exists(path) ? Path.Combine(path, ((FileDialog)owner).FileName) : path);
                 return true;
             }
             if (owner is FolderBrowserDialog)
@@ -169,7 +170,7 @@ namespace GalroRia.Tests
             string r = Menu(main, "mnuFileBtnNew") + "|" + Menu(main, "mnuFileNewBtnSysConfig1") + "|";
             Document doc = DocumentManager.GetInstance().ActiveDocument;
             r += string.Join(",", doc.GetProgramFiles().Concat(Directory.GetFiles(doc.GetWorkingFolder(), "*.tag").Select(Path.GetFileName))) + "|";
-            r += Menu(main, "mnuFileBtnSave", "a.wcf") + "|" + Menu(main, "mnuFileBtnSaveAs", "b.wcf") + "|";
+            r += Menu(main, "mnuFileBtnSave", "") + "|" + Menu(main, "mnuFileBtnSaveAs", "b.wcf") + "|";
             WCFManager.GetInstance().CreateDrawComponent(new Point(400, 20), "PLC");
             answer = DialogResult.Yes;
             r += Menu(main, "mnuFileBtnClose") + "|";
@@ -182,8 +183,8 @@ namespace GalroRia.Tests
             {
             }
             MainWindow.Raise(MainWindow.Manager.DrawSite, "OnPaint", new PaintEventArgs(Graphics.FromImage(new Bitmap(50, 50)), new Rectangle(0, 0, 50, 50)));
-            r += Menu(main, "mnuFileBtnOpen", "a.wcf") + "|";
-            BaseItem mru = MainWindow.Field<ItemContainer>(main, "mruFileContainer").SubItems.Cast<BaseItem>().First(i => i.Text == path.Replace("a.wcf", "b.wcf"));
+            r += Menu(main, "mnuFileBtnOpen", "b.wcf") + "|";
+            BaseItem mru = MainWindow.Field<ItemContainer>(main, "mruFileContainer").SubItems.Cast<BaseItem>().First(i => i.Text == path.Replace("b.wcf", "System1.wcf"));
             mru.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mru, null);
             r += Doc() + "|";
             using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
@@ -194,9 +195,9 @@ namespace GalroRia.Tests
         [Fact]
         public void NewSystemAssistantSaveSaveAsCloseOpenRecentDropAndReadOnly()
         {
-            string a = "a.sys," + Folder + ",2,False";
-            Assert.Equal(string.Join("|", "System1.sys,,0,False", "System1.sys,,2,True", "Prog2.pjw,Prog3.n2g,Prog2.tag,Prog3.HG.tag", a, "b.sys," + Folder + ",2,False",
-                "none", a, "b.sys," + Folder + ",3,False", a + "," + Folder + "\\a (Read-only)  - GalroRia",
+            string b = "b.sys," + Folder + ",3,False";
+            Assert.Equal(string.Join("|", "System1.wcf,,0,False", "System1.wcf,,2,True", "Prog2.pjw,Prog3.n2g,Prog2.tag,Prog3.HG.tag", "System1.sys," + Folder + ",2,False", "b.sys," + Folder + ",2,False",
+                "none", b, "System1.sys," + Folder + ",2,False", b + "," + Folder + "\\b (Read-only)  - GalroRia",
                 "DlgSelectComponents;DlgEditStandardComponent;DlgEditStandardComponent;DlgCompletingSystemAssistant;DialogForm;DialogForm;Form;"
                 + "Do you want to save the changes to the system configuration before closing?;DialogForm;DlgSelectProgramFile;Prog2.pjw,Prog3.n2g;"
                 + "DlgSelectProgramFile;Prog2.pjw,Prog3.n2g;DlgConfirmationForReadOnly;DlgSelectProgramFile;Prog2.pjw,Prog3.n2g"),
