@@ -770,7 +770,7 @@ namespace GalroRia
         {
             try
             {
-                e.Effect = DragDropEffects.Move;
+                e.Effect = DragDropEffects.Copy;
             }
             catch
             {

@@ -187,8 +187,12 @@ namespace GalroRia.Tests
             BaseItem mru = MainWindow.Field<ItemContainer>(main, "mruFileContainer").SubItems.Cast<BaseItem>().First(i => i.Text == path.Replace("b.wcf", "System1.wcf"));
             mru.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mru, null);
             r += Doc() + "|";
+            // a file manager's drag offers Copy only; the drop happens when the window takes an effect it allows
+            DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            MainWindow.Raise(main, "OnDragEnter", drop);
             using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move) });
+                if ((drop.Effect & drop.AllowedEffect) != DragDropEffects.None)
+                    MainWindow.Raise(main, "OnDragDrop", drop);
             return r + Doc() + "," + main.Text + "|" + string.Join(";", log);
         }
 
