@@ -404,8 +404,6 @@ namespace GalroRia.Drawing
             Rectangle rect = new Rectangle(rectangle.X - printSettings.PageOffsetX, rectangle.Y - printSettings.PageOffsetY, rectangle.Width, rectangle.Height);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            g.PageUnit = GraphicsUnit.Display;
-            g.PageScale = printSettings.zoomScale;
             DefaultFont = DrawingSite.font;
 
             g.DrawImage(componentImage, rect);
@@ -418,9 +416,8 @@ namespace GalroRia.Drawing
             else
                 g.DrawRectangle(DefaultPen, rect);
 
-            // The font size scales with the print zoom. For example, a zoom of 1.5 gives 12
-            // points.
-            Font font = new Font(DefaultFont.FontFamily, 8 * printSettings.zoomScale, DefaultFont.Style);
+            // The labels are 8 points; the page's zoom transform scales them with the rest.
+            Font font = new Font(DefaultFont.FontFamily, 8, DefaultFont.Style);
 
 
             // Draw Name
@@ -457,8 +454,6 @@ namespace GalroRia.Drawing
             if (!ValidateComponentPosition())
                 return;
 
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.PageScale = DrawingSite.ScaleZoom;
             DefaultFont = DrawingSite.font;
 
             g.DrawImage(componentImage, rectangle);

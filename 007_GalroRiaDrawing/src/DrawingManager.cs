@@ -799,12 +799,10 @@ namespace GalroRia.Drawing
             Graphics g1 = e.Graphics;
             g1.SmoothingMode = SmoothingMode.AntiAlias;
 
-            // Components are painted before PageScale is set, so any zoom has to come from the
-            // component paint code.
+            // The zoom is a world transform (mono's GDI+ ignores PageScale), so the components, their
+            // labels and the rubber band are all drawn in unzoomed drawing coordinates.
+            g1.ScaleTransform(DrawingPanel.ScaleZoom, DrawingPanel.ScaleZoom);
             Components.Paint(g1);
-
-            g1.PageUnit = GraphicsUnit.Pixel;
-            g1.PageScale = DrawingPanel.ScaleZoom;
 
             // The rubber band is drawn with the hatched pen after the items, so it appears on top.
             if (Rubberbandselection)

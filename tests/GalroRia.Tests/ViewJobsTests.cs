@@ -100,8 +100,16 @@ namespace GalroRia.Tests
         {
             MainWindow.Dialog = Answer;
             DrawingManager drawing = WCFManager.GetInstance().DrawingManager;
+            MainWindow.Click(main, "btnZoom100");
+            Drop(main, "PLC", 100, 100);
+            Rectangle plc = drawing.Components.List.OfType<DrawStandardComponent>().First().GetRect();
             MainWindow.Click(main, "btnZoom200");
-            string r = drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value;
+            // a click on the middle of the PLC drawn twice as large selects it; its selection frame is read back from the drawn panel
+            Point middle = new Point(plc.X + plc.Right, plc.Y + plc.Bottom);
+            Mouse(middle, middle);
+            Bitmap drawn = new Bitmap(drawing.DrawSite.Width, drawing.DrawSite.Height);
+            drawing.DrawSite.DrawToBitmap(drawn, drawing.DrawSite.ClientRectangle);
+            string r = drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value + "/" + drawn.GetPixel(2 * plc.Right, middle.Y).Name;
             Call(main.zoomSlider, "UserChanged", 150);
             r += "|" + drawing.DrawSite.ScaleZoom + "/" + main.CommandZoom.Text;
             string shown = "";
@@ -249,7 +257,7 @@ namespace GalroRia.Tests
         public void ZoomLabelsGridWindowsStyleQatAndPowerCheck()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "View").Split('|');
-            Assert.Equal("2/200", r[0]);
+            Assert.Equal("2/200/ffff4500", r[0]);
             Assert.Equal("1.5/150%", r[1]);
             Assert.Equal("TTTT", r[2]);
             Assert.Equal("{Width=30, Height=40}/Line", r[3]);

@@ -237,6 +237,8 @@ namespace GalroRia.Event_Handlers
             // Display units make component coordinates map to device pixels, which the image file
             // controller relies on.
             ppea.Graphics.PageUnit = GraphicsUnit.Display;
+            // The print zoom multiplies any scale the print controller set on the page.
+            ppea.Graphics.ScaleTransform(prntSettings.zoomScale, prntSettings.zoomScale);
             if (!(prntSettings.IsPage1Printed) && Page1ComponentList.Count > 0)
             {
                 if(PrintPages(Page1ComponentList, ppea,1))

@@ -126,8 +126,6 @@ namespace GalroRia.Drawing.DrawObjects
 
         public override void Paint(Graphics g)
         {
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.PageScale = DrawingSite.ScaleZoom;
             using (Pen pen = CablePen(Network, IsSelected))
                 g.DrawLines(pen, Points);
             From.Paint(g);
@@ -144,8 +142,6 @@ namespace GalroRia.Drawing.DrawObjects
             Point[] points = Points;
             for (int i = 0; i < points.Length; i++)
                 points[i].Offset(-printSettings.PageOffsetX, -printSettings.PageOffsetY);
-            g.PageUnit = GraphicsUnit.Display;
-            g.PageScale = printSettings.zoomScale;
             using (Pen pen = CablePen(Network, false))
                 g.DrawLines(pen, points);
         }

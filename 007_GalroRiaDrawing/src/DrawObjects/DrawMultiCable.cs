@@ -140,8 +140,6 @@ namespace GalroRia.Drawing.DrawObjects
 
         public override void Paint(Graphics g)
         {
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.PageScale = DrawingSite.ScaleZoom;
             using (Pen pen = DrawCable.CablePen(datacomponent == null ? null : Data.network, IsSelected))
                 DrawLines(g, pen, Point.Empty);
             foreach (DrawLConnection branch in SubComponents)
@@ -150,8 +148,6 @@ namespace GalroRia.Drawing.DrawObjects
 
         public override void Print(Graphics g, WCFPrintSettings printSettings)
         {
-            g.PageUnit = GraphicsUnit.Display;
-            g.PageScale = printSettings.zoomScale;
             using (Pen pen = DrawCable.CablePen(Data.network, false))
                 DrawLines(g, pen, new Point(-printSettings.PageOffsetX, -printSettings.PageOffsetY));
         }

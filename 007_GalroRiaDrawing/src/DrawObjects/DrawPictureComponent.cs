@@ -19,8 +19,6 @@ namespace GalroRia.Drawing.DrawObjects
         public override void Paint(Graphics g)
         {
             if (!ValidateComponentPosition()) return;
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.PageScale = DrawingSite.ScaleZoom;
             if (componentImage != null)
                 g.DrawImage(componentImage, rectangle);
             g.DrawRectangle(IsSelected ? SelectedPen : Pens.Black, rectangle);
@@ -37,8 +35,6 @@ namespace GalroRia.Drawing.DrawObjects
         public override void Print(Graphics g, WCFPrintSettings printSettings)
         {
             Rectangle rect = new Rectangle(rectangle.X - printSettings.PageOffsetX, rectangle.Y - printSettings.PageOffsetY, rectangle.Width, rectangle.Height);
-            g.PageUnit = GraphicsUnit.Display;
-            g.PageScale = printSettings.zoomScale;
             if (componentImage != null)
                 g.DrawImage(componentImage, rect);
         }

@@ -268,8 +268,6 @@ namespace GalroRia.Drawing.DrawObjects
             // Paint and Print both skip elements that fail the visibility check, so nothing is
             // drawn for them at all.
             if (!ValidateComponentPosition()) return;
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.PageScale = (float)DrawingSite.ScaleZoom;
             DefaultFont = DrawingSite.font;
 
             if (IsSelected)
@@ -284,14 +282,11 @@ namespace GalroRia.Drawing.DrawObjects
                     g.DrawRectangle(Pens.Black, rectangle);
             }
 
-            // The stored font size is multiplied by the zoom. For example, 10 pt at zoom 1.5 is
-            // drawn at 15.
-            Font newFont = new Font(font.FontFamily, font.Size * (float)DrawingSite.ScaleZoom, font.Style);
             // The field itself is shrunk by 4 px on each side to give the text some padding. It
             // must be re-inflated straight after DrawString, or the bounds would shrink on every
             // repaint.
             rectangle.Inflate(-4, -4);
-            g.DrawString(((GalroRia.Data.TextComponent)datacomponent).Text, newFont, FontBrush, rectangle, StringFormat.GenericTypographic);
+            g.DrawString(((GalroRia.Data.TextComponent)datacomponent).Text, font, FontBrush, rectangle, StringFormat.GenericTypographic);
             rectangle.Inflate(4, 4);
             for (int i = 0; i < connectionPoints.Count; i++)
             {
@@ -731,8 +726,6 @@ namespace GalroRia.Drawing.DrawObjects
             Rectangle tempRect = new Rectangle(rectangle.X - printSettings.PageOffsetX, rectangle.Y - printSettings.PageOffsetY, rectangle.Width, rectangle.Height);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            g.PageUnit = GraphicsUnit.Display;
-            g.PageScale = printSettings.zoomScale;
             DefaultFont = DrawingSite.font;
 
             if (IsSelected)
@@ -745,10 +738,8 @@ namespace GalroRia.Drawing.DrawObjects
                     g.DrawRectangle(Pens.Black, tempRect);
             }
 
-            Font newFont = new Font(font.FontFamily, font.Size * (float)DrawingSite.ScaleZoom, font.Style);
-
             tempRect.Inflate(-4, -4);
-            g.DrawString(((GalroRia.Data.TextComponent)datacomponent).Text, newFont, FontBrush, (RectangleF)tempRect);
+            g.DrawString(((GalroRia.Data.TextComponent)datacomponent).Text, font, FontBrush, (RectangleF)tempRect);
             tempRect.Inflate(4, 4);
             for (int i = 0; i < connectionPoints.Count; i++)
             {
