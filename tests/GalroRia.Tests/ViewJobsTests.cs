@@ -112,6 +112,11 @@ namespace GalroRia.Tests
             string r = drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value + "/" + drawn.GetPixel(2 * plc.Right, middle.Y).Name;
             Call(main.zoomSlider, "UserChanged", 150);
             r += "|" + drawing.DrawSite.ScaleZoom + "/" + main.CommandZoom.Text;
+            // a setting counts as shown when a paint of the whole drawing follows it
+            bool repainted = false;
+            drawing.DrawSite.Paint += (s, e) => repainted |= e.ClipRectangle.Contains(drawing.DrawSite.ClientRectangle);
+            Func<bool> repaints = () => { repainted = false; Settle(() => repainted); return repainted; };
+            Settle();
             string shown = "";
             string[] boxes = { "chkViewSysCfgComponentName", "chkViewSysCfgProgramFileName", "chkViewSysCfgTypeNo", "chkViewBtnGrid" };
             for (int i = 0; i < boxes.Length; i++)
@@ -119,7 +124,7 @@ namespace GalroRia.Tests
                 bool before = MainWindow.Field<CheckBoxItem>(main, boxes[i]).Checked;
                 MainWindow.Click(main, boxes[i]);
                 bool[] site = { drawing.DrawSite.ShowName, drawing.DrawSite.ShowProgramFileName, drawing.DrawSite.ShowType, drawing.DrawSite.ShowGrid };
-                shown += site[i] != before ? "T" : "F";
+                shown += site[i] != before && repaints() ? "T" : "F";
             }
             r += "|" + shown;
             work.Enqueue(f =>
@@ -131,7 +136,7 @@ namespace GalroRia.Tests
                 d.btnOK.PerformClick();
             });
             MainWindow.Click(main, "btnGridSettings");
-            r += "|" + drawing.DrawSite.GridSize + "/" + WCFManager.GetInstance().GridSetting.GridStyle;
+            r += "|" + drawing.DrawSite.GridSize + "/" + WCFManager.GetInstance().GridSetting.GridStyle + "/" + repaints();
             string[] windows = { "mnuViewWindowBtnComponentListWindow", "wcfComponentListContainerItem", "mnuViewWindowBtnProgMgrWindow", "wcfProgramManagerContainerItem",
                 "mnuViewWindowBtnSysCfgWindow", "wcfSystemConfigurationContainerItem", "mnuViewWindowBtnTagCommentWindow", "wcfTCEDockContainerItem",
                 "btnInfoWindow", "infoWindowDockContainer" };
@@ -260,7 +265,7 @@ namespace GalroRia.Tests
             Assert.Equal("2/200/ffff4500", r[0]);
             Assert.Equal("1.5/150%", r[1]);
             Assert.Equal("TTTT", r[2]);
-            Assert.Equal("{Width=30, Height=40}/Line", r[3]);
+            Assert.Equal("{Width=30, Height=40}/Line/True", r[3]);
             Assert.Equal(string.Concat(Enumerable.Repeat("FalseFalse TrueTrue ", 5)), r[4]);
             Assert.Equal("Black/Teal", r[5]);
             Assert.Equal("Customize Quick Access Toolbar.../Customize Quick Access Toolbar:Choose commands from:/True", r[6]);

@@ -14,6 +14,9 @@ namespace GalroRia.Drawing.UI
     {
         private float scaleZoom = 1f;
         private Color gridColor = Color.Black;
+        private Size gridSize;
+        private DrawingEnum.GridTypes gridType;
+        private bool showGrid, showName, showProgramFileName, showType;
 
         public DrawingPanel()
         {
@@ -44,10 +47,11 @@ namespace GalroRia.Drawing.UI
             }
         }
 
-        public Size GridSize { get; set; }
+        // Setting the grid or what is shown repaints the panel.
+        public Size GridSize { get { return gridSize; } set { gridSize = value; Invalidate(); } }
 
         /// <summary>
-        /// Setting the colour also replaces GridPen with a pen of that colour.
+        /// Setting the colour also replaces GridPen with a pen of that colour and repaints.
         /// </summary>
         public Color GridColor
         {
@@ -56,20 +60,21 @@ namespace GalroRia.Drawing.UI
             {
                 gridColor = value;
                 GridPen = new Pen(value);
+                Invalidate();
             }
         }
 
         public Pen GridPen { get; set; }
 
-        public DrawingEnum.GridTypes GridType { get; set; }
+        public DrawingEnum.GridTypes GridType { get { return gridType; } set { gridType = value; Invalidate(); } }
 
-        public bool ShowGrid { get; set; }
+        public bool ShowGrid { get { return showGrid; } set { showGrid = value; Invalidate(); } }
 
-        public bool ShowName { get; set; }
+        public bool ShowName { get { return showName; } set { showName = value; Invalidate(); } }
 
-        public bool ShowProgramFileName { get; set; }
+        public bool ShowProgramFileName { get { return showProgramFileName; } set { showProgramFileName = value; Invalidate(); } }
 
-        public bool ShowType { get; set; }
+        public bool ShowType { get { return showType; } set { showType = value; Invalidate(); } }
 
         public Rectangle ScrollRect { get; set; }
 
