@@ -171,18 +171,13 @@ namespace GalroRia
             }
         }
         /// <summary>
-        /// Adds pos to every coordinate of each component. A negative pos also strips the copy
-        /// prefix for the current counter value. The shifted state is written back to the clipboard
-        /// at the end.
+        /// Adds pos to every coordinate of each component. The shifted state is written back to the
+        /// clipboard at the end.
         /// </summary>
         private void ShiftComponetsPosition(int pos, DataComponents<IComponent> Components)
         {
             foreach (IComponent component in Components.List)
             {
-                if (pos < 0 && component.Name.StartsWith(COPY + " (" + UndoRedoManager.Default.ClipBoard.CopyCounter.ToString() + ") " + OF + " "))
-                {
-                    component.Name = component.Name.Replace(COPY + " (" + UndoRedoManager.Default.ClipBoard.CopyCounter.ToString() + ") " + OF + " ", "");
-                }
                 // For a cable only the end point is shifted here; the start point is shifted after
                 // the type checks, so each coordinate moves once.
                 if (component is CableComponent)
