@@ -1334,9 +1334,7 @@ namespace GalroRia.Drawing
                     if (!MovePortStart && SelectedComponents[0] is DrawAccessory)
                     {  
                         MovePortCommand = new MovePortCommand();
-                        // This hit test uses the raw mouse location, not the zoom and scroll
-                        // adjusted tempPoint used everywhere else.
-                        MovePortCommand.SetState(SelectedComponents[0].HitPort(e.Location));
+                        MovePortCommand.SetState(SelectedComponents[0].HitPort(tempPoint));
                         MovePortStart = true;
                     }
 

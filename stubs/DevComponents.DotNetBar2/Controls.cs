@@ -64,6 +64,14 @@ namespace DevComponents.DotNetBar
     {
         public VScrollBarAdv() { BackgroundStyle = new ElementStyle(); }
         public ElementStyle BackgroundStyle { get; private set; }
+        // the real control's Scroll events carry the value scrolled from; mono's carry -1
+        int scrolledFrom;
+        public new int Value { get { return base.Value; } set { base.Value = value; scrolledFrom = value; } }
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(new ScrollEventArgs(se.Type, scrolledFrom, se.NewValue, se.ScrollOrientation));
+            scrolledFrom = se.NewValue;
+        }
     }
 
     public class PanelEx : Panel

@@ -103,13 +103,25 @@ namespace GalroRia.Tests
             MainWindow.Click(main, "btnZoom100");
             Drop(main, "PLC", 100, 100);
             Rectangle plc = drawing.Components.List.OfType<DrawStandardComponent>().First().GetRect();
+            // the drawing scrolled down and right with the wheel and the bars, then back: where it moved to, and back where it was
+            Control panel = drawing.DrawSite.Parent;
+            Point at = panel.Location;
+            Action<string, string> bar = (name, step) => typeof(ScrollBar).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainWindow.Field<ScrollBar>(main, name), null);
+            Raise(panel, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            bar("vScrollBarAdv1", "SmallIncrement");
+            bar("hScrollBarAdv1", "LargeIncrement");
+            string scrolled = (panel.Left - at.X) + "," + (panel.Top - at.Y);
+            Raise(panel, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            bar("vScrollBarAdv1", "SmallDecrement");
+            bar("hScrollBarAdv1", "LargeDecrement");
+            scrolled += " " + (panel.Left - at.X) + "," + (panel.Top - at.Y);
             MainWindow.Click(main, "btnZoom200");
             // a click on the middle of the PLC drawn twice as large selects it; its selection frame is read back from the drawn panel
             Point middle = new Point(plc.X + plc.Right, plc.Y + plc.Bottom);
             Mouse(middle, middle);
             Bitmap drawn = new Bitmap(drawing.DrawSite.Width, drawing.DrawSite.Height);
             drawing.DrawSite.DrawToBitmap(drawn, drawing.DrawSite.ClientRectangle);
-            string r = drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value + "/" + drawn.GetPixel(2 * plc.Right, middle.Y).Name;
+            string r = scrolled + "|" + drawing.DrawSite.ScaleZoom + "/" + main.zoomSlider.Value + "/" + drawn.GetPixel(2 * plc.Right, middle.Y).Name;
             Call(main.zoomSlider, "UserChanged", 150);
             r += "|" + drawing.DrawSite.ScaleZoom + "/" + main.CommandZoom.Text;
             // a setting counts as shown when a paint of the whole drawing follows it
@@ -259,17 +271,18 @@ namespace GalroRia.Tests
         }
 
         [Fact]
-        public void ZoomLabelsGridWindowsStyleQatAndPowerCheck()
+        public void ScrollZoomLabelsGridWindowsStyleQatAndPowerCheck()
         {
             string[] r = MainWindow.Run(typeof(ViewJobsTests), "View").Split('|');
-            Assert.Equal("2/200/ffff4500", r[0]);
-            Assert.Equal("1.5/150%", r[1]);
-            Assert.Equal("TTTT", r[2]);
-            Assert.Equal("{Width=30, Height=40}/Line/True", r[3]);
-            Assert.Equal(string.Concat(Enumerable.Repeat("FalseFalse TrueTrue ", 5)), r[4]);
-            Assert.Equal("Black/Teal", r[5]);
-            Assert.Equal("Customize Quick Access Toolbar.../Customize Quick Access Toolbar:Choose commands from:/True", r[6]);
-            Assert.Equal("Error Check:The system configuration has no power supply./0", r[7]);
+            Assert.Equal("-80,-80 0,0", r[0]);
+            Assert.Equal("2/200/ffff4500", r[1]);
+            Assert.Equal("1.5/150%", r[2]);
+            Assert.Equal("TTTT", r[3]);
+            Assert.Equal("{Width=30, Height=40}/Line/True", r[4]);
+            Assert.Equal(string.Concat(Enumerable.Repeat("FalseFalse TrueTrue ", 5)), r[5]);
+            Assert.Equal("Black/Teal", r[6]);
+            Assert.Equal("Customize Quick Access Toolbar.../Customize Quick Access Toolbar:Choose commands from:/True", r[7]);
+            Assert.Equal("Error Check:The system configuration has no power supply./0", r[8]);
         }
 
         [Fact]
