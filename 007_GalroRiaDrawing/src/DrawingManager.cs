@@ -955,7 +955,8 @@ namespace GalroRia.Drawing
             toolTipComponent.Hide();
 
             // The first selected cable is remembered as StraightCable before the selection below
-            // is cleared, so a later reshape command still knows which cable to use.
+            // is cleared, so a later reshape command still knows which cable to use; a press on
+            // a cable makes that cable the one.
             if (SelectedComponents != null && SelectedComponents.Count > 0 && SelectedComponents[0] is DrawCable)
             {
                 StraightCable = SelectedComponents[0] as DrawCable;
@@ -1002,6 +1003,7 @@ namespace GalroRia.Drawing
                 {
                     if (c is DrawCable)
                     {
+                        StraightCable = (DrawCable)c;
                         // A press on the cable body, not on either end, marks the whole cable as
                         // moved; pressing an end point reshapes it instead.
                         if (!((DrawCable)c).From.Hit(tempPoint) && !((DrawCable)c).To.Hit(tempPoint))

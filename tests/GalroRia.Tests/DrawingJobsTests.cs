@@ -61,11 +61,18 @@ namespace GalroRia.Tests
 
             r.Add(Items(RightClick(new Point(10, 600))) + " " + Ribbon(main));
             r.Add(Items(RightClick(new Point(120, 120))) + " " + Ribbon(main));
+
+            // the installation's default cable: a 1:N network
+            GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"].SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "1:N Communication");
+            Drop(main, "Cable", 200, 450);
+            GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"].SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "Serial");
+            DrawMultiCable multi = Manager.Components.List.OfType<DrawMultiCable>().Single();
+            // the straight cable is right-clicked while the new 1:N cable is the one selected
+            cable = Manager.Components.List.OfType<DrawStraightCable>().Single();
             ContextMenuStrip menu = RightClick(cable.From.Point);
             r.Add(Items(menu));
             menu.Items[8].PerformClick();
             r.Add(cable.Reshape + " " + cable.GetComponent().Reshape);
-
             ContextMenuStrip palette = MainWindow.Field<SideBar>(main, "sideBarComponentList").ContextMenuStrip;
             palette.Items[1].PerformClick();
             Settle();
@@ -74,11 +81,6 @@ namespace GalroRia.Tests
             Settle();
             r.Add(view + "," + MainWindow.Field<SideBar>(main, "sideBarComponentList").Controls.OfType<ListView>().Single().View);
 
-            // the installation's default cable: a 1:N network
-            GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"].SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "1:N Communication");
-            Drop(main, "Cable", 200, 450);
-            GalroRia.ConfigurationManager.Configuration.Default.Profiles["GalroRia.ini"].SetValue("CABLE_DEFAULT_NETWORK_TYPE", "TYPE", "Serial");
-            DrawMultiCable multi = Manager.Components.List.OfType<DrawMultiCable>().Single();
             Point bus = new Point(multi.StartPoint.X + 20, multi.StartPoint.Y);
             menu = RightClick(bus);
             r.Add(Count(multi) + " " + Items(menu));
