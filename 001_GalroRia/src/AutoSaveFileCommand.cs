@@ -78,10 +78,9 @@ namespace GalroRia
                 List<string> files = new List<string>(Directory.GetFiles(documentManager.ActiveDocument.GetWorkingFolder(), "*.xrf", SearchOption.TopDirectoryOnly));
                 foreach (string file in files)
                 {
-                    // File.Copy is called without overwrite, so a cross reference file that
-                    // already exists in the backup folder throws. The catch below then ends the
-                    // loop, and the remaining files are not copied.
-                    File.Copy(file, string.Format("{0}\\{1}", documentManager.ActiveDocument.GetBackUpWorkingFolder(), Path.GetFileName(file)));
+                    // File.Copy is called with overwrite, so a cross reference file that
+                    // already exists in the backup folder is replaced by the current copy.
+                    File.Copy(file, string.Format("{0}\\{1}", documentManager.ActiveDocument.GetBackUpWorkingFolder(), Path.GetFileName(file)), true);
                 }
             }
             catch (Exception ex)
@@ -95,19 +94,21 @@ namespace GalroRia
         /// </summary>
         private void CheckIfProgramFileIsEdited()
         {
-            // Each pass overwrites IsProgramFileModified, so the flag ends up reflecting only the
-            // last program file in the list. The edited file name keeps the last modified file
+            // IsProgramFileModified ends up true when any program file in the list is modified.
+            // The edited file name keeps the last modified file
             // seen. An empty list leaves both untouched.
+            bool modifiedSeen = false;
             foreach (var kvp in CommunicationManager.CommunicationManager.Default.ProgramFileList)
             {
                 if (CommunicationManager.CommunicationManager.Default.IsProgramFileModified(kvp.Value.FileName))
                 {
+                    modifiedSeen = true;
                     documentManager.ActiveDocument.IsProgramFileModified = true;
                     documentManager.ActiveDocument.EditedProgramFileName = Path.GetFileName(kvp.Value.FileName);
                 }
                 else
                 {
-                    documentManager.ActiveDocument.IsProgramFileModified = false;
+                    documentManager.ActiveDocument.IsProgramFileModified = modifiedSeen;
                 }
             }    
         }
