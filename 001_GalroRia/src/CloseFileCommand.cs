@@ -103,7 +103,7 @@ namespace GalroRia
                     {
                         // If the save fails, false is returned. The layout is not saved and the
                         // document stays open.
-                        if (wcfManager.SaveFile(Path.GetDirectoryName(selectedConfigurationFile) + "\\" + selectedConfigurationFile))
+                        if (wcfManager.SaveFile(selectedConfigurationFile))
                         {
                             wcfManager.MainForm.SaveLayout();
                             // CloseProgramFile runs here before CloseFile. In the No branch, it
