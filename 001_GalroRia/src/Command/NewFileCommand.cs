@@ -36,20 +36,20 @@ namespace GalroRia.Command
         {
             try
             {
-                // The master-slave table is cleared even when the user then refuses to close the
-                // current file.
-                wcfManager.MasterSlaveDictionary.Clear();
+                // The master-slave table is cleared only once the current file is closed or absent.
                 if (documentManager.ActiveDocument != null)
                 {
                     // A false result means the user cancelled closing the open document, so no new
                     // one is made.
                     if (wcfManager.CloseFile())
                     {
+                        wcfManager.MasterSlaveDictionary.Clear();
                         CreateNewDocument(State);
                     }
                 }
                 else
                 {
+                    wcfManager.MasterSlaveDictionary.Clear();
                     CreateNewDocument(State);
                 }
             }
