@@ -115,8 +115,9 @@ namespace GalroRia.Command
         }
 
         /// <summary>
-        /// Renames every .tag and .XRF file whose full path contains the old base name. The match
-        /// is a plain substring test, so a file like "Prog10.tag" also matches the name "Prog1".
+        /// Renames every .tag and .XRF file that has the old base name as one dot-separated part
+        /// of its file name, such as "Prog1.tag", "Prog1.HG.tag" or "Panel.Prog1.tag"; only that
+        /// part changes.
         /// </summary>
         private void RenameTagFile()
         {
@@ -128,10 +129,13 @@ namespace GalroRia.Command
             this.NewName = Path.GetFileNameWithoutExtension(this.NewName);
             foreach (string tagFile in tagFiles)
             {
-                if (tagFile.IndexOf(this.State) != -1)
+                string[] nameParts = Path.GetFileName(tagFile).Split('.');
+                int index = Array.IndexOf(nameParts, this.State);
+                if (index != -1)
                 {
-                    // Replace changes every occurrence in the full path, folder names included.
-                    destinationFile = tagFile.Replace(this.State, this.NewName);
+                    // Only the file name changes; the folder stays the same.
+                    nameParts[index] = this.NewName;
+                    destinationFile = Path.Combine(Path.GetDirectoryName(tagFile), string.Join(".", nameParts));
                     File.Move(tagFile, destinationFile);
                     File.Delete(tagFile);
                 }
@@ -143,9 +147,12 @@ namespace GalroRia.Command
             string xrfDestinationFile = string.Empty;
             foreach (string xrfFile in xrfFiles)
             {
-                if (xrfFile.IndexOf(this.State) != -1)
+                string[] nameParts = Path.GetFileName(xrfFile).Split('.');
+                int index = Array.IndexOf(nameParts, this.State);
+                if (index != -1)
                 {
-                    xrfDestinationFile = xrfFile.Replace(this.State, this.NewName);
+                    nameParts[index] = this.NewName;
+                    xrfDestinationFile = Path.Combine(Path.GetDirectoryName(xrfFile), string.Join(".", nameParts));
                     File.Move(xrfFile, xrfDestinationFile);
                     File.Delete(xrfFile);
                 }
