@@ -49,9 +49,9 @@ namespace GalroRia
 		/// </summary>
 		public void Undo()
 		{
-			// The snapshot's name is the key here, so an undo of a rename puts the old name back
+			// The edited component's name is the key here, so an undo of a rename puts the old name back
 			// in place of the edited entry.
-			DocumentManager.GetInstance().UpdateComponent(state.Name, state);
+			DocumentManager.GetInstance().UpdateComponent(component.Name, state);
 			DocumentManager.GetInstance().NotifyObservers();
 			// The file named after the edit is removed before the snapshot's file is rebuilt, so
 			// both never exist side by side.

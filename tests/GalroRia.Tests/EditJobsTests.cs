@@ -132,6 +132,11 @@ namespace GalroRia.Tests
             Mouse(new Point(110, 110), new Point(110, 110), twice: true);
             StandardComponent plc = (StandardComponent)DocumentManager.GetInstance().Components.List[0];
             r.Add(plc.Name + " " + plc.TypeNo + " " + string.Join(",", plc.OptionalUnits.Cast<OptionalUnit>().Select(u => u.TypeNo)) + " " + string.Join(",", plc.Accessories.Cast<Accessory>().Select(a => a.TypeNo)) + " " + plc.ProgramFileName);
+            // undo of the rename puts the old name back in place of the new one, and redo the new one
+            Click(main, "btnUndo");
+            string undone = Names();
+            Click(main, "btnRedo");
+            r[1] += " " + undone + "/" + Names();
 
             Click(main, "mnuSysBtnEditProgramFile");
             CommunicationManager.CommunicationManager.Default.ProgramFileList.Values.First().Editor.WaitForExit();
@@ -231,7 +236,7 @@ namespace GalroRia.Tests
         {
             string[] r = edit.Value;
             Assert.Equal("0 False", r[0]);
-            Assert.Equal("Press FC5A-D16RK1 FC4A-N16B1 FC4A-PC1 Main.pjw", r[1]);
+            Assert.Equal("Press FC5A-D16RK1 FC4A-N16B1 FC4A-PC1 Main.pjw StandardComponent1/Press", r[1]);
             Assert.Equal("Link,PictureComponent1 PictureComponent1.jpg,TextComponent1 Line 1", r[4]);
             Assert.Contains("The component name must not be blank.", r[5]);
             Assert.Equal(9, r[5].Split(new[] { "; " }, StringSplitOptions.None).Length);
