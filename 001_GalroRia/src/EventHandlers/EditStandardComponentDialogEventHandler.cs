@@ -602,7 +602,7 @@ namespace GalroRia.EventHandlers
             {
                 this.EditComponent();
             }
-            WCFManager.GetInstance().EditProgramFile(this.componentPropertiesDialog.ProgramFileName.SelectedItem.ToString());
+            WCFManager.GetInstance().EditProgramFile(this.componentPropertiesDialog.ProgramFileName.SelectedItem != null ? this.componentPropertiesDialog.ProgramFileName.SelectedItem.ToString() : this.componentPropertiesDialog.ProgramFileName.Text);
         }
 
 
@@ -1401,10 +1401,24 @@ namespace GalroRia.EventHandlers
                         ValidateComponent = false;
                     
                     IProperty property = new ComponentProperty();
-                    // Choosing OTHERS empties both lists, and the removed rows are not recorded in
+                    // Choosing OTHERS empties both lists, and the removed rows are recorded in
                     // the removed lists.
                     if (enableDisableOtherTypeNoCtrls(this.componentPropertiesDialog.TypeNo.Text.ToUpper() == OTHERS))
                     {
+                        foreach (ListViewItem item in this.componentPropertiesDialog.lstOptionalUnit.Items)
+                        {
+                            if (item.Tag != null)
+                            {
+                                OptionalUnitRemoved.Add(item.Tag.ToString());
+                            }
+                        }
+                        foreach (ListViewItem item in this.componentPropertiesDialog.lstAccessory.Items)
+                        {
+                            if (item.Tag != null)
+                            {
+                                AccessoriesRemoved.Add(item.Tag.ToString());
+                            }
+                        }
                         this.componentPropertiesDialog.lstOptionalUnit.Items.Clear();
                         this.componentPropertiesDialog.lstAccessory.Items.Clear();
                         componentPropertiesDialog.btnBrowseProgramFile.Visible = true;
@@ -1490,19 +1504,6 @@ namespace GalroRia.EventHandlers
                 this.ValidateStandardComponent.validateProgramFileName = ((this.componentPropertiesDialog.ProgramFileName.SelectedIndex == -1) ? true : false);
                 this.ValidateStandardComponent.oldName = this.selectedComponent.Name;
                 IError error = this.ValidateStandardComponent.Validate();
-
-                // Neither clearing waits for the error check below, so it takes effect even when
-                // validation then reports an error. GetStandardComponentData keeps the old list
-                // when the rebuilt one is empty, so an emptied list reaches the component only
-                // through these lines.
-                if (this.ValidateStandardComponent.OptionalUnits.Count == 0)
-                {
-                    this.selectedComponent.OptionalUnits.Clear();
-                }
-                if (this.ValidateStandardComponent.Accessories.Count == 0)
-                {
-                    this.selectedComponent.Accessories.Clear();
-                }
 
                 if (error != null)
                 {
@@ -1656,6 +1657,7 @@ namespace GalroRia.EventHandlers
                     }
 
                     bool copyFile = appType != 0 ? true : false;
+                    bool fileCopied = false;
                     if (!string.IsNullOrEmpty(this.ValidateStandardComponent.ProgramFileName))
                     {
                         if (copyFile && this.componentPropertiesDialog.ProgramFileName.SelectedIndex == -1 && System.IO.File.Exists(this.componentPropertiesDialog.ProgramFileName.Text))
@@ -1676,6 +1678,7 @@ namespace GalroRia.EventHandlers
                                 // After a copy, the component keeps just the file name, since the
                                 // file now sits in the working folder.
                                 this.selectedComponent.ProgramFileName = System.IO.Path.GetFileName(this.ValidateStandardComponent.ProgramFileName);
+                                fileCopied = true;
                             }
                         }
                     }
@@ -1683,6 +1686,22 @@ namespace GalroRia.EventHandlers
                     // This runs for any non-empty program file text, whether or not a copy took
                     // place.
                     DocumentManager.GetInstance().AddProgramFile(this.ValidateStandardComponent.ProgramFileName, this.selectedComponent.ProgramFileName);
+                    if (fileCopied)
+                    {
+                        this.ValidateStandardComponent.ProgramFileName = this.selectedComponent.ProgramFileName;
+                    }
+                }
+
+                // The clearing waits until validation and the checks above have passed.
+                // GetStandardComponentData keeps the old list when the rebuilt one is empty, so
+                // an emptied list reaches the component only through these lines.
+                if (this.ValidateStandardComponent.OptionalUnits.Count == 0)
+                {
+                    this.selectedComponent.OptionalUnits.Clear();
+                }
+                if (this.ValidateStandardComponent.Accessories.Count == 0)
+                {
+                    this.selectedComponent.Accessories.Clear();
                 }
 
                 // The second pass writes into the real component with isPortSet true, which may
