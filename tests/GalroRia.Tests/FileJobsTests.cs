@@ -245,6 +245,8 @@ namespace GalroRia.Tests
         {
             MainWindow.Dialog = Work;
             path = Folder;
+            // the default folder can be chosen with no document open
+            MainWindow.Click(main, "mnuFileBtnClose");
             MainWindow.Click(main, "btnConfigOptions");
             Timer t = MainWindow.Field<Timer>(main, "backupTimer");
             string r = WCFManager.GetInstance().OptionSetting.DefaultPath + "," + t.Enabled + "," + t.Interval + "|";

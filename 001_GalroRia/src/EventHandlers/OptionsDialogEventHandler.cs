@@ -126,7 +126,7 @@ namespace GalroRia.EventHandlers
         /// <returns></returns>
         private bool ValidateOptionSettingPath(string path)
         {
-            return GalroRia.Data.DocumentManager.GetInstance().ActiveDocument != null && path != GalroRia.Data.DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder();
+            return GalroRia.Data.DocumentManager.GetInstance().ActiveDocument == null || path != GalroRia.Data.DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder();
         }
 
         public void SetBackgroudImage()

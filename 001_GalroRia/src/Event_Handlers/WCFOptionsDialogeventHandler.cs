@@ -111,8 +111,8 @@ namespace GalroRia.Event_Handlers
         private bool ValidateOptionSettingPath(string path)
         {
             // Only the text is compared, so the same folder written with a different case or a
-            // trailing slash counts as different; with no active document every path is refused.
-            if ((DocumentManager.GetInstance().ActiveDocument != null) && (path != DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder()))
+            // trailing slash counts as different; with no active document every path is allowed.
+            if ((DocumentManager.GetInstance().ActiveDocument == null) || (path != DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder()))
             {
                 return true;
             }
