@@ -24,6 +24,7 @@ namespace GalroRia.Tests
         static List<string> log = new List<string>();
         static HashSet<Form> busy = new HashSet<Form>();
         static string path;
+        static bool closeTemplate;
         static DialogResult answer = DialogResult.OK;
 
         public FileJobsTests()
@@ -103,6 +104,13 @@ namespace GalroRia.Tests
                     return true;
                 case "DlgSystemTemplate":
                     MainWindow.Field<ListBox>(f, "lstTemplates").SelectedIndex = 0;
+                    if (closeTemplate)
+                    {
+                        // closed with the window's own button, not with OK
+                        closeTemplate = false;
+                        f.Close();
+                        return true;
+                    }
                     log.Add(MainWindow.Field<Control>(f, "txtDetails").Text + (MainWindow.Field<PictureBox>(f, "Preview").Image != null));
                     MainWindow.Click(f, "btnOK");
                     return true;
@@ -229,7 +237,10 @@ namespace GalroRia.Tests
         static string Template(frmWCFMain main)
         {
             MainWindow.Dialog = Work;
-            return Doc() + "|" + Menu(main, "mnuFileNewBtnSysConfig2") + "," + main.Text + "|" + string.Join(";", log);
+            string r = Doc() + "|";
+            closeTemplate = true;
+            r += Menu(main, "mnuFileNewBtnSysConfig2") + "|";
+            return r + Menu(main, "mnuFileNewBtnSysConfig2") + "," + main.Text + "|" + string.Join(";", log);
         }
 
         [Fact]
@@ -237,7 +248,7 @@ namespace GalroRia.Tests
         {
             string wcf = Path.Combine(Folder, "cmd.wcf");
             File.Copy(Path.Combine(MainWindow.Data, "Template", "PLC_HG.wcf"), wcf);
-            Assert.Equal("cmd.sys," + Folder + ",2,False|PLC_HG.sys,,2,False,PLC_HG - GalroRia|DlgSystemTemplate;One PLC and one operator interface, ready to be joined by a serial cableTrue",
+            Assert.Equal("cmd.sys," + Folder + ",2,False|System1.wcf,,0,False|PLC_HG.sys,,2,False,PLC_HG - GalroRia|DlgSystemTemplate;DlgSystemTemplate;One PLC and one operator interface, ready to be joined by a serial cableTrue",
                 MainWindow.Run(typeof(FileJobsTests), "Template", wcf));
         }
 

@@ -18,6 +18,7 @@ namespace GalroRia.EventHandlers
         private DlgSystemTemplate SystemTemplateDlg;
         private Dictionary<string, SystemTemplate> listSystemTemplates;
         private string selectedTemplateFile = string.Empty;
+        private bool okClicked = false;
 
         public string SelectedTemplateFile
         {
@@ -47,6 +48,10 @@ namespace GalroRia.EventHandlers
                     SystemTemplateDlg.pBoxWCFImage.Image = MultiLanguage.Default.GetMLImage("IMG_SYSTEMTEMPLATE_0");
                     // ShowDialog blocks, so the constructor returns only after the dialog closes.
                     SystemTemplateDlg.ShowDialog();
+                    if (!okClicked)
+                    {
+                        selectedTemplateFile = string.Empty;
+                    }
                 }
             }
         }
@@ -72,6 +77,7 @@ namespace GalroRia.EventHandlers
 
         void btnOK_Click(object sender, EventArgs e)
         {
+            okClicked = true;
             SystemTemplateDlg.Close();
         }
 
