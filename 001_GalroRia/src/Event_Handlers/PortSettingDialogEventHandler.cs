@@ -594,9 +594,9 @@ namespace GalroRia.Event_Handlers
                 // The address is stored even when the field is hidden, so a non-Ethernet port
                 // keeps whatever value the control holds.
                 this.currentPort.IPAddress = this.PortSettings.txtIPAddress.Value.ToString();
-                // This cast assumes the component is a StandardComponent. For other kinds with a
-                // printer as the secondary device, the cast throws and the settings are not saved.
-                if ((this.SecondaryComponentType == PRINTER) && (((StandardComponent)this.Component).TypeNo.StartsWith("HG2G-")))
+                // The HG2G- check applies only to a StandardComponent. Other kinds with a printer
+                // as the secondary device fall through to the checks below.
+                if ((this.SecondaryComponentType == PRINTER) && (this.Component is StandardComponent) && (((StandardComponent)this.Component).TypeNo.StartsWith("HG2G-")))
                 {
                     this.currentPort.Protocol = USERCOMMUNICATION;
                 }
