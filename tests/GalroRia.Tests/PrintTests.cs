@@ -59,8 +59,8 @@ namespace GalroRia.Tests
         [Fact]
         public void PrintWritesAnImagePerPageAndTheComponentsCableAndBomIntoTheReportData()
         {
-            // the program's page handler ends the job with one more, empty page
-            Assert.Equal("drawn,drawn,blank", printed.Value[0]);
+            // the program's page handler ends the job after the last page that has components
+            Assert.Equal("drawn,drawn", printed.Value[0]);
             Assert.Equal("PLC,HG,Cable", printed.Value[1]);
             Assert.Equal("2", printed.Value[2]);
             Assert.Equal("0", printed.Value[4]);

@@ -212,8 +212,7 @@ namespace GalroRia.Event_Handlers
         /// <summary>
         /// Draws every component of one diagram page. It returns true and sets HasMorePages only
         /// after the last component has been drawn, so an empty list draws nothing and returns
-        /// false. HasMorePages is set true even for the last non-empty page;
-        /// printDocument_PrintPage ends the job on its next call.
+        /// false. HasMorePages is set true only when a later page still has components to draw.
         /// </summary>
         public bool PrintPages(List<DrawComponent> ComponentList, PrintPageEventArgs ppea,int PageNo)
         {
@@ -223,7 +222,7 @@ namespace GalroRia.Event_Handlers
                 ComponentList[i].Print(ppea.Graphics, prntSettings);
                 if (i == ComponentList.Count-1)
                 {
-                    ppea.HasMorePages = true;
+                    ppea.HasMorePages = (PageNo < 2 && Page2ComponentList.Count > 0) || (PageNo < 3 && Page3ComponentList.Count > 0) || (PageNo < 4 && Page4ComponentList.Count > 0);
                     return true;
                 }
             }
@@ -286,7 +285,7 @@ namespace GalroRia.Event_Handlers
                 // The font was stored by btnFont_Click in the same converter string form, so the
                 // same FontConverter reads it back.
                 String strFont = Configuration.Default.Profiles[profileInfo].GetValue("PRINT", "DEFAULT_FONT", String.Empty);
-                printFont = (System.Drawing.Font)converter.ConvertFromString(strFont);
+                printFont = String.IsNullOrEmpty(strFont) ? SystemFonts.DefaultFont : (System.Drawing.Font)converter.ConvertFromString(strFont);
                 //Show Print Dialog
                 PrintDlg.ShowDialog();
                 DeleteTempData();
@@ -876,19 +875,17 @@ namespace GalroRia.Event_Handlers
                     // the exception ends the loop.
                     if (File.Exists(row["ImagePath"].ToString()))
                     {
-                        // FileMode.Open asks for read and write access, which a read-only file
-                        // refuses, so the read-only attribute is cleared first.
-                        File.SetAttributes(row["ImagePath"].ToString(), FileAttributes.Normal);
-                        connDiagramImage = new FileStream(row["ImagePath"].ToString(), FileMode.Open);
+                        // The image is opened for reading only, so read-only files and
+                        // write-protected folders can be read.
+                        connDiagramImage = new FileStream(row["ImagePath"].ToString(), FileMode.Open, FileAccess.Read);
                     }
                     else if (File.Exists(FilePathJpeg))
                     {
-                        File.SetAttributes(FilePathJpeg, FileAttributes.Normal);
-                        connDiagramImage = new FileStream(FilePathJpeg, FileMode.Open);
+                        connDiagramImage = new FileStream(FilePathJpeg, FileMode.Open, FileAccess.Read);
                     }
                     else
                     {
-                        connDiagramImage = new FileStream(Application.StartupPath + "\\ConfigurationData\\ImageNotFound.jpg", FileMode.Open);
+                        connDiagramImage = new FileStream(Application.StartupPath + "\\ConfigurationData\\ImageNotFound.jpg", FileMode.Open, FileAccess.Read);
                     }
                     BinaryReader brConnDiagramImage = new BinaryReader(connDiagramImage);
                     Byte[] btConnDiagramImage = new Byte[connDiagramImage.Length];
