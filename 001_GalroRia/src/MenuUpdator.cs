@@ -45,9 +45,8 @@ namespace GalroRia
         delegate void UpdateMenubar();
 
         /// <summary>
-        /// The toolbar is not used. The menu is rebuilt only when called from a non-UI thread; on
-        /// the UI thread InvokeRequired is false, so nothing is redrawn, though the fields are
-        /// still updated.
+        /// The toolbar is not used. From a non-UI thread the menu is rebuilt through BeginInvoke;
+        /// on the UI thread it is rebuilt directly.
         /// </summary>
         public void UpdateUI(Bar mainMenubar,Bar mainToolbar,Application_State mainApplicationState)
         {
@@ -61,6 +60,10 @@ namespace GalroRia
                 if (menubar.InvokeRequired == true)
                 {
                     menubar.BeginInvoke(new UpdateMenubar(UpdateMainMenubar));
+                }
+                else
+                {
+                    UpdateMainMenubar();
                 }
             }
             catch
