@@ -237,7 +237,7 @@ using GalroRia.Common.Types;
                             }
                             foreach (IPort slavePort in ((Component) attachedComponent).Ports)
                             {
-                                if (slavePort.CableComponentName == cableComponent.Name)
+                                if ((slavePort != null) && (slavePort.CableComponentName == cableComponent.Name))
                                 {
                                     SlaveInformation slaveInfo = new SlaveInformation();
                                     // Printers get no HostIFCode. They carry PrinterCode and
