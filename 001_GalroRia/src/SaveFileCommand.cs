@@ -85,6 +85,7 @@ namespace GalroRia
             }
             catch (Exception exp)
             {
+                fileSaved = false;
                 Logger.Default.Log(WCFLogLevel.WARNING, exp.Message);
             }
         }
@@ -159,22 +160,24 @@ namespace GalroRia
         }
 
         /// <summary>
-        /// Each entry overwrites the document's flag, so the flag ends up reflecting only the last
-        /// program file in the list. EditedProgramFileName keeps the last modified file seen.
+        /// The document's flag ends up true when any program file in the list is modified.
+        /// EditedProgramFileName keeps the last modified file seen.
         /// </summary>
         private void CheckIfProgramFileIsEdited()
         {
+            bool modifiedSeen = false;
             foreach (KeyValuePair<string, GalroRia.CommunicationManager.Common.ProgramFileAppInfo> keyValue in CommunicationManager.CommunicationManager.Default.ProgramFileList)
             {
                 if (CommunicationManager.CommunicationManager.Default.IsProgramFileModified(keyValue.Value.FileName))
                 {
                     //mark the program file as edited
+                    modifiedSeen = true;
                     documentManager.ActiveDocument.IsProgramFileModified = true;
                     documentManager.ActiveDocument.EditedProgramFileName =Path.GetFileName(keyValue.Value.FileName);
                 }
                 else
                 {
-                    documentManager.ActiveDocument.IsProgramFileModified = false;
+                    documentManager.ActiveDocument.IsProgramFileModified = modifiedSeen;
                 }
             }
         }
