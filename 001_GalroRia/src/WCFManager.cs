@@ -1694,7 +1694,7 @@ namespace GalroRia
         public void LoadConDiagarmFile(object filePath)
         {
             GalroRia.ConfigurationManagement.ConfigurationManager.Default.LoadConnectionDigramData(filePath.ToString());
-            connectionDiagramThread.Abort();
+            Interlocked.CompareExchange(ref connectionDiagramThread, null, Thread.CurrentThread);
         }
 
         /// <summary>
@@ -2338,10 +2338,13 @@ namespace GalroRia
                                     // listed as invalid when its component kind needs port
                                     // configuration and its type number is not
                                     // ApplicationConstant.OTHERS.
-                                    GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(((StandardComponent)attachedComponent).ComponentType, out standardComponentProperties);
-                                    if (standardComponentProperties.ComponentDialogInfo.ConfigurePort && string.Compare(((StandardComponent)attachedComponent).TypeNo.ToUpper(), ApplicationConstant.OTHERS) != 0)
+                                    if (attachedComponent is StandardComponent)
                                     {
-                                        AddInvalidComponents(attachedComponent, ref InvalidComponents);
+                                        GalroRia.ConfigurationManagement.ConfigurationManager.Default.GetStandardComponentProperties(((StandardComponent)attachedComponent).ComponentType, out standardComponentProperties);
+                                        if (standardComponentProperties.ComponentDialogInfo.ConfigurePort && string.Compare(((StandardComponent)attachedComponent).TypeNo.ToUpper(), ApplicationConstant.OTHERS) != 0)
+                                        {
+                                            AddInvalidComponents(attachedComponent, ref InvalidComponents);
+                                        }
                                     }
                                     break;
                                 }
@@ -4028,6 +4031,8 @@ namespace GalroRia
             string path = DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder();
             FileSystemWatcher tagFileWatcher = new FileSystemWatcher(path, "*.tag");
             FileSystemWatcher xrfFileWatcher = new FileSystemWatcher(path, "*.xrf");
+            tagFileWatcher.SynchronizingObject = mainForm;
+            xrfFileWatcher.SynchronizingObject = mainForm;
 
             tagFileWatcher.EnableRaisingEvents = true;
             xrfFileWatcher.EnableRaisingEvents = true;
