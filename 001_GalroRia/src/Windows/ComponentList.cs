@@ -159,10 +159,8 @@ namespace GalroRia.Windows
 
                         string key = categoryKey.ToString();
 
-                        // An entry with any one of large image, small image or name set is shown;
-                        // a blank image name then points the Bitmap at the folder itself and
-                        // throws, which aborts the whole list.
-                        if (imageLarge != string.Empty || name != string.Empty || imageSmall != string.Empty)
+                        // An entry is shown only when both its large and small images are set.
+                        if (imageLarge != string.Empty && imageSmall != string.Empty)
                         {
                             // Large and small images are always added in pairs, so one index
                             // serves both lists; for example the third shown component uses index
