@@ -418,14 +418,14 @@ namespace GalroRia.Windows
 
                         selectedNode = currentSelectedNode;
 
-                        // Matching is by substring of the Tag, so a short name such as "A" also
-                        // matches "AB.ext"; the first match wins.
+                        // Matching is by the Tag's file name without extension, compared whole
+                        // with the node text; the first match wins.
                         if (folderFiles != null && folderFiles.Count != 0)
                         {
 
                             for (int count = 0; count < folderFiles.Count; count++)
                             {
-                                if (folderFiles[count].Tag.ToString().Contains(selectedNode.Text))
+                                if (Path.GetFileNameWithoutExtension(folderFiles[count].Tag.ToString()).Trim() == selectedNode.Text)
                                 {
                                     selectedNode.Text = folderFiles[count].Text;
                                     selectedNode.ContextMenuStrip = ContextMenu;
