@@ -92,9 +92,9 @@ namespace GalroRia
                 // Load the style sheet
                 XslCompiledTransform myXslTrans = new XslCompiledTransform();
                 myXslTrans.Load(sXslPath);
-                // Throws if FilePath does not yet exist. The catch below swallows that, so no file
-                // is created.
-                File.SetAttributes(FilePath, FileAttributes.Normal);
+                // Clears attributes only when FilePath already exists, so a new file can be created.
+                if (File.Exists(FilePath))
+                    File.SetAttributes(FilePath, FileAttributes.Normal);
                 XmlTextWriter myWriter = new XmlTextWriter(FilePath, null);
                 myXslTrans.Transform(myXPathDoc, null, myWriter);
                 myWriter.Close();
