@@ -214,6 +214,11 @@ namespace GalroRia
                     MessageBoxButtons.OK);
                 return false;
             }
+            finally
+            {
+                if (zipper != null) zipper.Close();
+                if (input != null) input.Close();
+            }
             return true;
         }
 
