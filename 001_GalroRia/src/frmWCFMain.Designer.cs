@@ -437,7 +437,8 @@ namespace GalroRia
                 
             }
             
-            wcfManager.Close();
+            if (!e.Cancel)
+                wcfManager.Close();
         }
             
         private void mnuSysBtnEditComponent_Click(object sender, EventArgs e)
@@ -515,7 +516,7 @@ namespace GalroRia
             btnZoom50.Checked = true;
             CommandZoom.Text = Convert.ToString(50) + "%";
             zoomSlider.Value = Convert.ToInt32(CommandZoom.Text.Replace("%", ""));
-            CommandZoom.SetValue("Value", CommandZoom.Text);
+            CommandZoom.SetValue("Value", zoomSlider.Value);
         }
 
         private void mnuSysBtnShowConnectionDiagram_Click(object sender, EventArgs e)
@@ -530,7 +531,7 @@ namespace GalroRia
             btnZoom75.Checked = true;
             CommandZoom.Text = Convert.ToString(75) + "%";
             zoomSlider.Value = Convert.ToInt32(CommandZoom.Text.Replace("%", ""));
-            CommandZoom.SetValue("Value", CommandZoom.Text);
+            CommandZoom.SetValue("Value", zoomSlider.Value);
         }
 
         void btnZoom100_Click(object sender, EventArgs e)
@@ -540,7 +541,7 @@ namespace GalroRia
             btnZoom100.Checked = true;
             CommandZoom.Text = Convert.ToString(100) + "%";
             zoomSlider.Value = Convert.ToInt32(CommandZoom.Text.Replace("%", ""));
-            CommandZoom.SetValue("Value", CommandZoom.Text);
+            CommandZoom.SetValue("Value", zoomSlider.Value);
         }
 
         void btnZoom150_Click(object sender, EventArgs e)
@@ -550,7 +551,7 @@ namespace GalroRia
             btnZoom150.Checked = true;
             CommandZoom.Text = Convert.ToString(150) + "%";
             zoomSlider.Value = Convert.ToInt32(CommandZoom.Text.Replace("%", ""));
-            CommandZoom.SetValue("Value", CommandZoom.Text);
+            CommandZoom.SetValue("Value", zoomSlider.Value);
         }
 
         void btnZoom200_Click(object sender, EventArgs e)
@@ -560,7 +561,7 @@ namespace GalroRia
             btnZoom200.Checked = true;
             CommandZoom.Text = Convert.ToString(200) + "%";
             zoomSlider.Value = Convert.ToInt32(CommandZoom.Text.Replace("%", ""));
-            CommandZoom.SetValue("Value", CommandZoom.Text);
+            CommandZoom.SetValue("Value", zoomSlider.Value);
         }
         #endregion
 
@@ -749,7 +750,7 @@ namespace GalroRia
         {
             string hgProgramFileName = "HGProgramFile";
             string plcProgramFileName = "PLCProgramFile";
-            if (UIManagement.currentApplicationState == Application_State.ProgramFileManagerWindowSelected)
+            if (UIManagement.currentApplicationState == Application_State.ProgramFileManagerWindowSelected && Windows.ProgramManager.SelectedNode != null)
             {
                 if (Windows.ProgramManager.SelectedNode.Name == hgProgramFileName)
                 {
