@@ -370,6 +370,7 @@ namespace GalroRia
                             }
                             else
                             {
+                                splashThread.Abort();
                                 MessageBoxEx.Show(MultiLanguage.Default.GetMLString("GALRORIA_INI_FILE_DOES_NOT_EXIST_0"));
                                 IniFileFound = false;
                                 // This exception leaves the constructor through the outer catch,
@@ -382,6 +383,7 @@ namespace GalroRia
                         //Step 8 : CHECK IF THE INI FILE IS VALID ELSE INFORM USER
                         if (!Configuration.Default.Profiles[ProfileInfo].IsValidIniFile)
                         {
+                            splashThread.Abort();
                             MessageBoxEx.Show(MultiLanguage.Default.GetMLString("GALRORIA_INI_FILE_IS_NOT_VALID_FILE_0"));
                             // The validity check applies to whichever INI file was read, whether
                             // it came from the startup folder or from the roaming folder. An
