@@ -42,21 +42,20 @@ namespace GalroRia.Common
 
         public void LogInfo(string message)
         {
-            // The message itself is the format string, so a stray brace throws FormatException.
-            // Log swallows it, but direct callers do not.
-            string Msg = string.Format(message);
+            // The message is written as given, so braces in it are kept.
+            string Msg = message;
             this.eventLog.WriteEntry(Msg, EventLogEntryType.Information);
         }
 
         public void LogWarning(string message)
         {
-            string Msg = string.Format(message);
+            string Msg = message;
             this.eventLog.WriteEntry(Msg, EventLogEntryType.Warning);
         }
 
         public void LogError(string message)
         {
-            string Msg = string.Format(message);
+            string Msg = message;
             this.eventLog.WriteEntry(Msg, EventLogEntryType.Error);
         }
 
@@ -94,9 +93,10 @@ namespace GalroRia.Common
                         LogError(Msg);
                         break;
                     case WCFLogLevel.WARNING:
-                        LogError(Msg);
+                        LogWarning(Msg);
                         break;
                     case WCFLogLevel.FATAL:
+                        LogError(Msg);
                         break;
                 }
             }
