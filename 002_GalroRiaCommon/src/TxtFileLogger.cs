@@ -72,7 +72,7 @@ namespace GalroRia.Common
         {
             if (logEnabled)
             {
-                string text = "[" + DateTime.Now + "] [INFO:] " + string.Format(message);
+                string text = "[" + DateTime.Now + "] [INFO:] " + message;
 
                 TextWriter tw = File.AppendText(path);
                 tw.WriteLine(text);
@@ -84,7 +84,7 @@ namespace GalroRia.Common
         {
             if (logEnabled)
             {
-                string text = "[" + DateTime.Now + "] [DEBUG:] " + string.Format(message);
+                string text = "[" + DateTime.Now + "] [DEBUG:] " + message;
 
                 TextWriter tw = File.AppendText(path);
                 tw.WriteLine(text);
@@ -96,7 +96,7 @@ namespace GalroRia.Common
         {
             if (logEnabled)
             {
-                string text = "[" + DateTime.Now + "] [WARNING:] " + string.Format(message);
+                string text = "[" + DateTime.Now + "] [WARNING:] " + message;
 
                 TextWriter tw = File.AppendText(path);
                 tw.WriteLine(text);
@@ -108,7 +108,7 @@ namespace GalroRia.Common
         {
             if (logEnabled)
             {
-                string text = "[" + DateTime.Now + "] [ERROR:] " + string.Format(message);
+                string text = "[" + DateTime.Now + "] [ERROR:] " + message;
 
                 TextWriter tw = File.AppendText(path);
                 tw.WriteLine(text);
@@ -120,7 +120,7 @@ namespace GalroRia.Common
         {
             if (logEnabled)
             {
-                String text = "[" + DateTime.Now + "] [FATAL:] " + string.Format(message);
+                String text = "[" + DateTime.Now + "] [FATAL:] " + message;
 
                 TextWriter tw = File.AppendText(path);
                 tw.WriteLine(text);
@@ -164,7 +164,7 @@ namespace GalroRia.Common
             }
             try
             {
-                string text = timetext + GetLevelText(level) + " ] " + string.Format(Msg);
+                string text = timetext + GetLevelText(level) + " ] " + Msg;
                 Log(text);
             }
             catch (IOException)

@@ -121,11 +121,12 @@ namespace GalroRia.Tests
             string path = LogPath("CommonTests1.txt");
             ILogger logger = new TxtFileLogger("CommonTests1.txt", new LoggerInfo { LogLevel = "ERROR" }.Level, true);
             logger.Log(WCFLogLevel.WARN, "skipped");
-            logger.Log(WCFLogLevel.ERROR, "written");
+            // braces in a message are text, not a format
+            logger.Log(WCFLogLevel.ERROR, "written {0}");
 
             string text = File.ReadAllText(path);
             File.Delete(path);
-            Assert.Contains("ERROR ] written", text);
+            Assert.Contains("ERROR ] written {0}", text);
             Assert.DoesNotContain("skipped", text);
         }
 
