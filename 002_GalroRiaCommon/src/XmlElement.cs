@@ -56,7 +56,7 @@ namespace GalroRia.Common
                     return string.Format("<{0}>{1}</{2}>\n", Name,
                         ElementValue, Name);
                 }
-                return string.Format("<{0} ID =\"{1}\">{2}</{3}>\n", Name, Key,
+                return string.Format("<{0} ID=\"{1}\">{2}</{3}>\n", Name, Key,
                     ElementValue, Name);
             }
             catch (Exception)
@@ -107,8 +107,8 @@ namespace GalroRia.Common
                     startIndex = xmlString.IndexOf("<", 0) + 1;
                     endIndex = xmlString.IndexOf("ID=");
                     length = endIndex - startIndex;
-                    // Name is all the text between '<' and "ID=", spaces included.
-                    Name = xmlString.Substring(startIndex, length);
+                    // Name is the text between '<' and "ID=", with surrounding spaces removed.
+                    Name = xmlString.Substring(startIndex, length).Trim();
                 }
 
                 // Get the Value for the Element
