@@ -235,6 +235,7 @@ namespace GalroRia.Common
         {
             string xmlStringContent = string.Empty;
             string tempstr = string.Empty;
+            string tempKey = string.Empty;
             XMLNode internalNode = null;
             XMLElement tempElement = null;
             int nameStartIndex = 0;
@@ -264,7 +265,7 @@ namespace GalroRia.Common
                         {
                             // Not internal node, so first create the node and assign it to
                             // internalNode, then call DeSerialize with new array
-                            if (xmlStringContent.IndexOf("ID", 0) == -1)
+                            if (xmlStringContent.IndexOf(" ID", 0) == -1)
                             {
                                 // The current xmlString doesn't contain a key, serialized xml string wasn't generated
                                 // by me.  Call the string xmlStringContent.IndexOf("<") as nameStartIndex
@@ -274,8 +275,8 @@ namespace GalroRia.Common
                                 tempstr = xmlStringContent.Substring(nameStartIndex, length);
 
                                 // Since do not have a key, set name and key to be the same
-                                Key = tempstr;
-                                Key = Key.Replace("\\", "");
+                                tempKey = tempstr;
+                                tempKey = tempKey.Replace("\\", "");
                             }
                             else
                             {
@@ -284,18 +285,18 @@ namespace GalroRia.Common
                                 nameStartIndex = xmlStringContent.IndexOf("\"", 0) + 1;
                                 nameEndIndex = xmlStringContent.IndexOf(">");
                                 length = nameEndIndex - nameStartIndex;
-                                Key = xmlStringContent.Substring(nameStartIndex);
+                                tempKey = xmlStringContent.Substring(nameStartIndex);
                                 // This uses the same quote-to-'>' cut as XMLElement, dropping the
                                 // closing quote.
-                                Key = Key.Substring(0, length - 1);
+                                tempKey = tempKey.Substring(0, length - 1);
 
                                 // Get the node name
                                 nameStartIndex = xmlStringContent.IndexOf("<", 0) + 1;
-                                nameEndIndex = xmlStringContent.IndexOf("ID");
+                                nameEndIndex = xmlStringContent.IndexOf(" ID");
                                 length = nameEndIndex - nameStartIndex;
-                                // The name is the text between '<' and "ID", including the padding
+                                // The name is the text between '<' and " ID", without the padding
                                 // spaces that Serialize writes.
-                                tempstr = xmlStringContent.Substring(nameStartIndex, length);
+                                tempstr = xmlStringContent.Substring(nameStartIndex, length).Trim();
                             }
 
                             // Only the outermost call starts at index 0, and its first opening
@@ -305,19 +306,20 @@ namespace GalroRia.Common
                             {
                                 // Create the root
                                 Name = tempstr;
+                                Key = tempKey;
                                 internalNode = this;
                             }
                             else
                             {
                                 // Create subnode
-                                if (Key == tempstr)
+                                if (tempKey == tempstr)
                                 {
                                     // If the key is the same as name, then don't use a key for that node
                                     internalNode = AddNode(tempstr);
                                 }
                                 else
                                 {
-                                    internalNode = AddNode(tempstr, Key);
+                                    internalNode = AddNode(tempstr, tempKey);
                                 }
                             }
                         }
@@ -450,11 +452,13 @@ namespace GalroRia.Common
                 {
                     tempnode.key = x.Attributes[0].Value;
                 }
-                // Every child must be an XmlElement. A text or comment child makes the cast throw,
-                // and nothing here catches it.
-                foreach (XmlElement o in x.ChildNodes)
+                // Only XmlElement children are read. Text or comment children are skipped.
+                foreach (XmlNode o in x.ChildNodes)
                 {
-                    DeSerialize(tempnode, o);
+                    if (o is XmlElement)
+                    {
+                        DeSerialize(tempnode, (XmlElement)o);
+                    }
                 }
                 // The node is added only after its children are read, so a duplicate-key node is
                 // dropped with its whole subtree.
