@@ -122,9 +122,8 @@ namespace GalroRia.ConfigurationManagement
         public void DeSerialize(System.Xml.XmlDocument doc)
         {
             XMLNode xNode = new XMLNode();
-            // Casts the first child of the document, so a leading XML declaration or comment makes
-            // this cast throw.
-            System.Xml.XmlElement rootElement = (System.Xml.XmlElement)doc.FirstChild;
+            // Uses the document element, so a leading XML declaration or comment is skipped.
+            System.Xml.XmlElement rootElement = doc.DocumentElement;
             xNode.DeSerialize(xNode, rootElement);
 
             // Expects the parsed tree to contain a node keyed "Root"; otherwise the indexer throws
