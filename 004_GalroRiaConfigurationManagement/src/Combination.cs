@@ -120,7 +120,7 @@ namespace GalroRia.ConfigurationManagement
 
                 //组件型号和接口
                 XMLNode portRootNode = new XMLNode();
-                portRootNode.Name = "ComponentTypePortsNode";
+                portRootNode.Name = "ComponentTypePorts";
                 portRootNode.Key = portRootNode.Name;
 
                 XMLNode portNode;
