@@ -172,14 +172,13 @@ namespace GalroRia.ConfigurationManagement
                 rootNode.Name = className;
                 rootNode.Key = className;
 
-                // If ComponentDialogInfo is null this throws. The catch below then returns a root
-                // with only its name and key set.
+                // If ComponentDialogInfo is null this throws, and the exception is passed on to the
+                // caller.
                 XMLNode componentDialogInfoNode = this.ComponentDialogInfo.CreateXMLStructure();
                 rootNode.AddNode(componentDialogInfoNode);
 
-                // A group is written only when it holds two or more entries, so a group with
-                // exactly one entry is left out of the output.
-                if(this.Units.Count > 1)
+                // A group is written only when it holds at least one entry.
+                if(this.Units.Count > 0)
                 {
                     XMLNode unitNodes = new XMLNode();
                     unitNodes.Name = "Units";
@@ -189,8 +188,7 @@ namespace GalroRia.ConfigurationManagement
 
                     unitNodes.AddElement("NoOfProperties", this.unitNoOfProperties, "NoOfProperties");
                     
-                    // Each entry must also implement IXMLSerialize; the cast throws otherwise, and
-                    // the remaining groups are dropped.
+                    // Each entry must also implement IXMLSerialize; the cast throws otherwise.
                     foreach (KeyValuePair<string, IProperty> item in this.Units)
                     {
                         XMLNode unitNode = new XMLNode();
@@ -201,7 +199,7 @@ namespace GalroRia.ConfigurationManagement
                     rootNode.AddNode(unitNodes);
                 }
 
-                if (this.OptionalUnits.Count > 1)
+                if (this.OptionalUnits.Count > 0)
                 {
                     XMLNode optionalUnitNodes = new XMLNode();
                     optionalUnitNodes.Name = "OptionalUnits";
@@ -221,9 +219,28 @@ namespace GalroRia.ConfigurationManagement
                     rootNode.AddNode(optionalUnitNodes);
                 }
 
-                // Accessories and CategoryValidation are read in DeSerialize but never written
-                // here.
-                if (this.OtherUnits.Count > 1)
+                // Accessories are written with their search title and the CategoryValidation flag.
+                if (this.Accessories.Count > 0 || this.CategoryValidation)
+                {
+                    XMLNode accessoryNodes = new XMLNode();
+                    accessoryNodes.Name = "Accessories";
+                    accessoryNodes.Key = "Accessories";
+
+                    accessoryNodes.AddElement("SearchTitle", this.AccessorySearchTitle, "SearchTitle");
+
+                    accessoryNodes.AddElement("CategoryValidation", this.CategoryValidation.ToString(), "CategoryValidation");
+
+                    foreach (KeyValuePair<string, IProperty> item in this.Accessories)
+                    {
+                        XMLNode accessoryNode = new XMLNode();
+                        accessoryNode = ((IXMLSerialize)item.Value).CreateXMLStructure();
+                        accessoryNodes.AddNode(accessoryNode);
+                    }
+
+                    rootNode.AddNode(accessoryNodes);
+                }
+
+                if (this.OtherUnits.Count > 0)
                 {
                     XMLNode otherUnitNodes = new XMLNode();
                     otherUnitNodes.Name = "Others";
@@ -245,6 +262,7 @@ namespace GalroRia.ConfigurationManagement
             }
             catch (Exception)
             {
+                throw;
             }
 
             return rootNode;
