@@ -251,16 +251,12 @@ namespace GalroRia.ConfigurationManagement
                     XMLNode unitPropertyNode = new XMLNode();
                     unitPropertyNode.Name = "UnitProperties";
                     unitPropertyNode.Key = "UnitProperties";
-                    int i = 1;
                     foreach (KeyValuePair<string, string> property in UnitProperties)
                     {
-                        // The third argument adds a running index to the value, for example "X1",
-                        // "X2", so equal property values still get distinct keys. The entries are
-                        // written by value, which drops the dictionary keys that DeSerialize later
-                        // uses.
-                        unitPropertyNode.AddElement(property.Value.Trim(), property.Value.Trim(),
-                        property.Value.Trim() + i.ToString());
-                        i++;
+                        // Each entry is written under its dictionary key, which DeSerialize reads
+                        // back as the key.
+                        unitPropertyNode.AddElement(property.Key, property.Value.Trim(),
+                        property.Key);
                     }
                     rootNode.AddNode(unitPropertyNode);
                 }
