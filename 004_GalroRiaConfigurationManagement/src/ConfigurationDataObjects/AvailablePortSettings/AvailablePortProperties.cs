@@ -392,8 +392,9 @@ namespace GalroRia.ConfigurationManagement.ConfigurationDataObjects.AvailablePor
                         rules.DeSerialize(ports.Value);
                         this.connectionRules.Add(ports.Key, rules);
                     }
-                    // Runs on every loop pass, so the "AvailablePorts" child must come before any
-                    // other child or availablePorts is still null and the read aborts silently.
+                    // Runs on every loop pass once the "AvailablePorts" child has been read; passes
+                    // before that are skipped here.
+                    if (availablePorts == null) continue;
                     availablePorts.DefaultPort = xmlNode.FindElement("DefaultPort").ElementValue.ToString();
                     availablePorts.Protocol = xmlNode.FindElement("Protocol").ElementValue.ToString();
 
