@@ -745,8 +745,8 @@ namespace GalroRia.ConfigurationManagement
                                 // Validation for Accessories with count
                                 if (v.Ruletype == ACCESSORYWITHCOUNT)
                                 {
-                                    // This indicates there are no optional units in the present configuration plus there are no optional units measuring the type defined in the ini file
-                                    result = (OptionalUnits.Count == 0 ? false :  ExecuteAccessoriesWithCountRule(Accessories, AvailablePorts, rule, v, item));
+                                    // This indicates there are no accessories in the present configuration plus there are no accessories measuring the type defined in the ini file
+                                    result = (Accessories.Count == 0 ? false :  ExecuteAccessoriesWithCountRule(Accessories, AvailablePorts, rule, v, item));
                                     if (result)
                                         break;
                                     else
@@ -836,11 +836,11 @@ namespace GalroRia.ConfigurationManagement
         {
             foreach (string ou in OptionalUnits)
             {
-                // Compares the raw item, "*" included, with the trimmed unit. The Contains check
-                // below can then only succeed, so a match keeps the port. The first non-matching
+                // Matches the trimmed unit exactly, or by the part before a trailing "*". The Contains
+                // check below can then only succeed, so a match keeps the port. The first non-matching
                 // unit removes the port if it is listed. Quanitiy is compared with the total unit
                 // count, not the number of matching units.
-                if (item == ou.Trim() && ValidationItems.Quanitiy <= OptionalUnits.Count)
+                if ((item == ou.Trim() || (item.EndsWith("*") && ou.Trim().Contains(item.TrimEnd('*')))) && ValidationItems.Quanitiy <= OptionalUnits.Count)
                 {
                     if (!ou.Trim().Contains(item.TrimEnd('*')))
                     {
@@ -871,7 +871,7 @@ namespace GalroRia.ConfigurationManagement
             foreach (string Acc in Accessories)
             {
                 // Same logic as the optional-unit count rule, applied to accessories.
-                if (item == Acc.Trim() && ValidationItems.Quanitiy <= Accessories.Count)
+                if ((item == Acc.Trim() || (item.EndsWith("*") && Acc.Trim().Contains(item.TrimEnd('*')))) && ValidationItems.Quanitiy <= Accessories.Count)
                 {
                     if (!Acc.Trim().Contains(item.TrimEnd('*')))
                     {
@@ -1065,7 +1065,7 @@ namespace GalroRia.ConfigurationManagement
             try
             {
 
-                if (!string.IsNullOrEmpty(TypeNo))
+                if (!string.IsNullOrEmpty(TypeNo) && TypeNo.IndexOf("-") >= 0)
                     TypeNo = TypeNo.Substring(0,TypeNo.IndexOf("-"));
                     for (int cnt = 0; cnt < AppConfigList.Count; cnt++)
                     {
