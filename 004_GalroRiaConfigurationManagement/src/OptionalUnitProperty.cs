@@ -50,7 +50,6 @@ namespace GalroRia.ConfigurationManagement
             string name = this.GetType().BaseType.ToString();
             name = name.Substring(name.LastIndexOf(".") + 1);
             XMLNode tmp = new XMLNode();
-            int subitem=1;
             try
             {
                 tmp.Name = name;
@@ -62,22 +61,19 @@ namespace GalroRia.ConfigurationManagement
                     XMLNode UnitPropertiescontrols = new XMLNode();
                     UnitPropertiescontrols.Name = "UnitProperties";
                     UnitPropertiescontrols.Key = "UnitProperties";
-                    subitem = 1;
                     foreach (KeyValuePair<string, string> obj in UnitProperties)
                     {
-                        // Only dictionary values are written, trimmed, as both element name and
-                        // value. The key is the value plus a running index from 1, e.g. " abc " as
-                        // the first entry gives key "abc1".
-                        UnitPropertiescontrols.AddElement(obj.Value.Trim(), obj.Value.Trim(), obj.Value.Trim()+subitem);
-                        subitem = subitem + 1;
+                        // Each entry is written under its dictionary key, which DeSerialize reads
+                        // back as the key; the value is trimmed.
+                        UnitPropertiescontrols.AddElement(obj.Key, obj.Value.Trim(), obj.Key);
                     }
                     tmp.AddNode(UnitPropertiescontrols);
                 }
 
                 // Numbers are written with the current culture and read back with it, so a file
                 // moves between cultures only if their number formats agree.
-                tmp.AddElement("CurrentFlow", this.CurrentFlow.ToString(), "CurrentFlow");
-                tmp.AddElement("NoOfSet", this.NoOfSet.ToString(), "NoOfSet");
+                tmp.AddElement(MultiLanguage.Default.GetMLString("CURRENTFLOW_0"), this.CurrentFlow.ToString(), MultiLanguage.Default.GetMLString("CURRENTFLOW_0"));
+                tmp.AddElement("NoofSet", this.NoOfSet.ToString(), "NoofSet");
                 tmp.AddElement("ProductName", this.ProductName, "ProductName");
                 tmp.AddElement("Price", this.Price.ToString(), "Price");
                 tmp.AddElement("Comment", this.Comment, "Comment");
@@ -120,7 +116,8 @@ namespace GalroRia.ConfigurationManagement
                     }
                 }
 
-                // The element name is whatever GetMLString returns for CURRENTFLOW_0. Empty text
+                // The element name is whatever GetMLString returns for CURRENTFLOW_0, as
+                // CreateXMLStructure writes it. Empty text
                 // leaves CurrentFlow unchanged.
                 if (rootNode.FindElement(MultiLanguage.Default.GetMLString("CURRENTFLOW_0")) != null)
                 {
