@@ -39,9 +39,9 @@ namespace GalroRia.ConfigurationManager
                     // throws before the lookup.
                     if(!Profiles.TryGetValue(Name.Trim(), out value))
                     {
-                        // The new profile is only registered; nothing here reads the file or sets
-                        // its Name.
-                        value = new IniFile();
+                        // The new profile is registered with its Name set to the trimmed path;
+                        // nothing here reads the file.
+                        value = new IniFile() { Name = Name.Trim() };
                         Profiles.Add(Name.Trim(), value);
                     }
                     break;
