@@ -125,7 +125,7 @@ namespace GalroRia.ConfigurationManager
                     // rejected pair line falls through to the header test.
                     if (GetKeyValue(sLine, ref sKey, ref sVal) && Sections.ContainsKey(currSectionName))
                     {
-                        Sections[currSectionName].KeyValueItem.Add(sKey, sVal);
+                        Sections[currSectionName].KeyValueItem.Add(sKey.Trim().ToUpper(), sVal);
                     }
                     else if (sLine.IndexOf('[') == 0)
                     {
@@ -133,7 +133,7 @@ namespace GalroRia.ConfigurationManager
                         // "layout" after the trim and is stored as "LAYOUT" by AddSection.
                         currSectionName = sLine.Substring(1, sLine.Length - 2);
                         //去掉每个小节中的空格。
-                        currSectionName = currSectionName.Trim();
+                        currSectionName = currSectionName.Trim().ToUpper();
                         //添加到列表
                         AddSection(currSectionName);
                     }
@@ -233,10 +233,10 @@ namespace GalroRia.ConfigurationManager
 
         public bool AddSection(string Section)
         {
+            Section = Section.ToUpper();
             if (Sections.ContainsKey(Section))
                 return false;
 
-            Section = Section.ToUpper();
             Sections.Add(Section, new Section(Section));
 
             return true;
@@ -304,8 +304,8 @@ namespace GalroRia.ConfigurationManager
         /// <returns></returns>
         public string GetValue(string Section, string Key, string Default)
         {
-            // Lookups use the upper-cased names, so a key read from the file matches only if the
-            // file spells it in upper case.
+            // Lookups use the upper-cased names, which match the trimmed, upper-cased keys that
+            // Read stores.
             Section = Section.ToUpper();
             Key = Key.ToUpper();
             string Value = string.Empty;

@@ -16,7 +16,7 @@ namespace GalroRia.Tests
             return ini;
         }
 
-        const string Valid = "[LANGUAGE]\nWCF=en-US\n[LAYOUT]\nWIDTH =800\nHEIGHT=600\n[RESOURCE]\n[HELP]\n[INI_BOM_DESCRIPTOR]\n[Lower]\nKEY=dropped\n";
+        const string Valid = "[LANGUAGE]\nWCF=en-US\n[LAYOUT]\nWIDTH =800\nHEIGHT=600\n[RESOURCE]\n[HELP]\n[INI_BOM_DESCRIPTOR]\n[Lower]\nKEY=kept\n";
 
         [Fact]
         public void ReadsTypedValuesAndDefaults()
@@ -26,10 +26,9 @@ namespace GalroRia.Tests
             Assert.Equal("en-US", ini.GetValue("language", "wcf", "x"));
             Assert.Equal(600, ini.GetValue("LAYOUT", "HEIGHT", 0));
             Assert.Equal(7, ini.GetValue("LAYOUT", "NONE", 7));
-            // a space before '=' is kept in the key, so WIDTH is not found
-            Assert.Equal("d", ini.GetValue("LAYOUT", "WIDTH", "d"));
-            // pairs under a header not written in upper case are dropped
-            Assert.Equal("d", ini.GetValue("LOWER", "KEY", "d"));
+            // keys are trimmed, and headers not written in upper case keep their pairs
+            Assert.Equal("800", ini.GetValue("LAYOUT", "WIDTH", "d"));
+            Assert.Equal("kept", ini.GetValue("LOWER", "KEY", "d"));
             Assert.Throws<FormatException>(() => ini.GetValue("LANGUAGE", "WCF", 0));
         }
 
