@@ -36,13 +36,14 @@ namespace GalroRia.Data
         }
 
         /// <summary>
-        /// ConnectionTypeName is not copied and stays empty in the copy.
+        /// ConnectionTypeName is copied along with the other settings.
         /// </summary>
         public CableComponent(CableComponent obj)
             : base(obj)
         {
             this.Name = obj.Name;
             this.type = obj.type;
+            this.connectionTypeName = obj.connectionTypeName;
 
             // A new list of the same names, so attaching or detaching on the copy leaves the
             // source list unchanged.
@@ -270,7 +271,7 @@ namespace GalroRia.Data
 
             XMLNode rootNode = new XMLNode();
 
-            // An exception partway is swallowed and the partly filled node is still returned.
+            // An exception partway is passed on to the caller rather than returning a partly filled node.
             try
             {
                 rootNode.Name = temp;
@@ -318,6 +319,7 @@ namespace GalroRia.Data
             }
             catch (Exception)
             {
+                throw;
             }
             return rootNode;
         }
