@@ -235,6 +235,7 @@ namespace GalroRia.Data
                     this.Ports.Add(port);
 				}
 			} catch (Exception) {
+				throw;
 			}
         }
 		#endregion
