@@ -47,9 +47,11 @@ namespace GalroRia.Data
         public PortConfigration(PortConfigration obj)
         {
             // The copy clones every port, so edits to this copy do not reach the ports of the
-            // source configuration. NetworkType and the collected default values are not copied,
-            // so a clone left to SetDefaultPortInformation has no network type to go by.
+            // source configuration. NetworkType and the collected default values are copied too,
+            // so a clone assigns defaults the same way as its source.
             cableName = obj.cableName;
+            networkType = obj.networkType;
+            ArrayListForDefaultValue.AddRange(obj.ArrayListForDefaultValue);
             foreach (Port p in obj.portList)
             {
                 portList.Add((Port)p.Clone());
@@ -263,10 +265,9 @@ namespace GalroRia.Data
             {
                 if (!string.IsNullOrEmpty(p.MasterSlave))
                 {
-                    if (prt.FixedLocation != p.FixedLocation)
+                    if (prt.FixedLocation != p.FixedLocation || prt.MovingLocation != p.MovingLocation)
                     {
-                        if (prt.MovingLocation != p.MovingLocation)
-                            keyList.Add(p.MasterSlave);
+                        keyList.Add(p.MasterSlave);
                     }
                 }
             }
@@ -354,14 +355,14 @@ namespace GalroRia.Data
         /// </summary>
         public void ClearPortInformation()
         {
-            StandardComponent standardComp;
+            Component ownerComponent;
             foreach (Port p in PortList)
             {
                 if (!string.IsNullOrEmpty(p.PrimaryComponentName))
                 {
-                    // Expects every owning component to be a StandardComponent and to exist.
-                    standardComp = (StandardComponent)DocumentManager.GetInstance().GetComponent(p.PrimaryComponentName);
-                    foreach (Port prt in standardComp.Ports)
+                    // The owning component can be a StandardComponent, Accessory or OptionalUnit.
+                    ownerComponent = (Component)DocumentManager.GetInstance().GetComponent(p.PrimaryComponentName);
+                    foreach (Port prt in ownerComponent.Ports)
                     {
                         if (prt.CableComponentName == cableName)
                         {
