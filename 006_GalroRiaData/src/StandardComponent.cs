@@ -492,7 +492,10 @@ namespace GalroRia.Data
                 #endregion
             }
             catch (Exception ex)
-            { }
+            {
+                Logger.Default.Log(ex);
+                throw;
+            }
             return xmlNode;
         }      
 
@@ -855,12 +858,12 @@ namespace GalroRia.Data
                 foreach (string ou in this.OptionalUnitsList)
                 {
 
-                    // Each unit type with a special limit is compared with a single shared
-                    // counter, so these units count against each other's limits as well. They are
+                    // Each unit type with a special limit is compared with the count of that
+                    // type alone. They are
                     // not counted toward the general expansion limit.
                     if (((ComponentProperty)this.stComponentProperty).SpecialExpansionModuleLimit.ContainsKey(ou))
                     {
-                        specialExpnCount++;
+                        specialExpnCount = GetCountOfOptionalUnit(ou);
 
                         if (specialExpnCount > Convert.ToInt32(((ComponentProperty)this.stComponentProperty).SpecialExpansionModuleLimit[ou]))
                         {
@@ -913,8 +916,9 @@ namespace GalroRia.Data
                     if (((ComponentProperty)this.stComponentProperty).MountingClampTypes.Contains(ou))
                     {
                         standardComponentProperties.GetOptionalUnitProperty(ou, out optionalUnitProperty);
-                        // The outward form sum is not reset for each mounting clamp, so with two
-                        // clamps the second one is checked against a doubled total.
+                        // The outward form sum is reset for each mounting clamp, so each clamp is
+                        // checked against the expansion modules' own total.
+                        outwardForm = 0;
                         foreach (string ou1 in ouList)
                         {
                             if (((ComponentProperty)this.stComponentProperty).ExpansionModuleTypes.Contains(ou1))
