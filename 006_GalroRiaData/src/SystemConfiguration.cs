@@ -241,13 +241,14 @@ namespace GalroRia.Data
             }
             catch (System.Exception ex)
             {
+                throw;
             }
         }
 
         /// <summary>
         /// Adds to the existing Components and ProgramFiles instead of replacing them, so load into
         /// a fresh instance. A duplicate component name makes Add throw, and the exception is
-        /// swallowed, leaving the load partly done.
+        /// passed on to the caller, with the load partly done.
         /// </summary>
         public void DeSerialize(XMLNode rootNode)
         {
@@ -303,7 +304,7 @@ namespace GalroRia.Data
 
                 XMLNode proFileNode = rootNode.FindNode("ProgramFiles");
                 // Element order decides list order. A missing ProgramFiles node throws here, and
-                // the exception is swallowed.
+                // the exception is passed on to the caller.
                 foreach (KeyValuePair<String, XMLElement> proFileElemenent in proFileNode.Elements)
                 {
                     ProgramFiles.Add(((object)proFileElemenent.Value.ElementValue).ToString());
@@ -311,6 +312,7 @@ namespace GalroRia.Data
             }
             catch (System.Exception ex)
             {
+                throw;
             }
         }
         #endregion
