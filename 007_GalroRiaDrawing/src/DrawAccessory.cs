@@ -409,7 +409,7 @@ namespace GalroRia.Drawing
         public override void Print(Graphics g, WCFPrintSettings printSettings)
         {
             // Unlike Paint, ports are printed even when the accessory picture itself is not.
-            if (PaintAccessory)
+            if (PaintAccessory && componentImage != null)
             {
                 Rectangle temp = new Rectangle(rectangle.X - printSettings.PageOffsetX,
                                                 rectangle.Y - printSettings.PageOffsetY,
@@ -505,7 +505,7 @@ namespace GalroRia.Drawing
                 DrawStraightCable straightCable = null;
                 for (int i = 0; i < AttachedComponents.Count; i++)
                 {
-                    straightCable = (DrawStraightCable)AttachedComponents[i];
+                    straightCable = AttachedComponents[i] as DrawStraightCable;
                     if (straightCable != null)
                     {
                         if (straightCable.AccessoryOriginator == this)
@@ -523,7 +523,7 @@ namespace GalroRia.Drawing
                 DrawStraightCable straightCable = null;
                 for (int i = 0; i < AttachedComponents.Count; i++)
                 {
-                    straightCable = (DrawStraightCable)AttachedComponents[i];
+                    straightCable = AttachedComponents[i] as DrawStraightCable;
                     if (straightCable != null)
                     {
                         if (straightCable.AccessoryOriginator == this)
