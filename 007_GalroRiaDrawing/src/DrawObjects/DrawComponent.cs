@@ -459,8 +459,8 @@ namespace GalroRia.Drawing.DrawObjects
         /// <summary>
         /// Removes the cable, then clears at most one port. The first port in list order with a
         /// non-empty Name is cleared and returns true. Failing that, the first with a non-empty
-        /// CableComponentName is cleared and returns false. Which port is cleared does not depend
-        /// on cablecomponent.
+        /// CableComponentName is cleared and returns false. Only ports whose CableComponentName
+        /// matches the name of cablecomponent are considered.
         /// </summary>
         public virtual bool DetachCable(IDrawComponent cablecomponent)
         {
@@ -470,6 +470,8 @@ namespace GalroRia.Drawing.DrawObjects
             AttachedComponentsName.Remove(cablecomponent.GetComponent().Name);
             foreach (DrawPort item in Ports.List)
             {
+                if (item.DataPort.CableComponentName != cablecomponent.GetComponent().Name)
+                    continue;
                 if (!string.IsNullOrEmpty(item.DataPort.Name))
                 {
                     item.DataPort.ClearPort();
