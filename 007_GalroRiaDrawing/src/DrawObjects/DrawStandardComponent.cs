@@ -141,6 +141,7 @@ namespace GalroRia.Drawing.DrawObjects
             set
             {
                 Point p = new Point(value.X - rectangle.X, value.Y - rectangle.Y);
+                Move(p);
                 Invalidate();
             }
         }
@@ -702,6 +703,7 @@ namespace GalroRia.Drawing.DrawObjects
             VirtualRectHorizontal.Y -= p.Y;
             VirtualRectVertical.Y -= p.Y;
             Ports.Scroll(p);
+            Connectors.Scroll(p);
             OptionalUnits.Scroll(p);
             Accessories.Scroll(p);
 
