@@ -92,7 +92,7 @@ namespace GalroRia.Drawing.DrawObjects
             get { return rectangle.X; }
             set
             {
-                Point p = new Point(value - rectangle.X, rectangle.Y);
+                Point p = new Point(value - rectangle.X, 0);
                 Move(p);
                 DrawingSite.Invalidate();
             }
@@ -106,7 +106,7 @@ namespace GalroRia.Drawing.DrawObjects
             get { return rectangle.Y; }
             set
             {
-                Point p = new Point(rectangle.X, value - rectangle.Y);
+                Point p = new Point(0, value - rectangle.Y);
                 Move(p);
                 DrawingSite.Invalidate();
             }
@@ -583,6 +583,7 @@ namespace GalroRia.Drawing.DrawObjects
         {
             rectangle.X = rectangle.X - p.X;
             rectangle.Y = rectangle.Y - p.Y;
+            UpdateConnectionPoint();
             Invalidate();
         }
 
@@ -795,7 +796,7 @@ namespace GalroRia.Drawing.DrawObjects
                     if (tw > DrawingSite.GridSize.Width / 2)
                         Resize(DrawingSite.GridSize.Width - tw, 0);
                     else
-                        Resize(tw - DrawingSite.GridSize.Width, 0);
+                        Resize(-tw, 0);
                 }
 
                 if (th != 0)
@@ -803,7 +804,7 @@ namespace GalroRia.Drawing.DrawObjects
                     if (th > DrawingSite.GridSize.Height / 2)
                         Resize(0, DrawingSite.GridSize.Height - th);
                     else
-                        Resize(0, th - DrawingSite.GridSize.Height);
+                        Resize(0, -th);
                 }
             }
             catch (System.Exception Ex)
