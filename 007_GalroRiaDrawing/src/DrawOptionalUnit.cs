@@ -91,7 +91,7 @@ namespace GalroRia.Drawing
         {
             set
             {
-                Point p = new Point( value - rectangle.X, rectangle.Y );
+                Point p = new Point( value - rectangle.X, 0 );
                 Move( p );
                 DrawingSite.Invalidate();
             }
@@ -105,7 +105,7 @@ namespace GalroRia.Drawing
         {
             set
             {
-                Point p = new Point( rectangle.X, value - rectangle.Y );
+                Point p = new Point( 0, value - rectangle.Y );
                 Move( p );
                 DrawingSite.Invalidate();
             }
@@ -119,6 +119,7 @@ namespace GalroRia.Drawing
             set 
             {
                 Point p = new Point( value.X - rectangle.X, value.Y - rectangle.Y );
+                Move( p );
 				Invalidate();
             }
             get { return new Point( rectangle.X, rectangle.Y ); }
@@ -309,7 +310,8 @@ namespace GalroRia.Drawing
                 this.rectangle.Width,
                 this.rectangle.Height);
 
-            g.DrawImage(this.componentImage, RectPrint);
+            if (this.componentImage != null)
+                g.DrawImage(this.componentImage, RectPrint);
             }
 
             this.Ports.Print(g,printSettings);
