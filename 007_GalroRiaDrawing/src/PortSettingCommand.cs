@@ -78,18 +78,21 @@ namespace GalroRia.Drawing
                 {
                     if (PrimaryComponent == null)
                     {
-                        // The primary is taken from the first attached name even if the lookup
-                        // returns null. The loop then moves on to find a secondary.
-                        PrimaryComponent = (StandardComponent)(DocumentManager.GetInstance().GetComponent(s));
+                        // The primary is taken from the first attached name that resolves to a
+                        // standard component. The loop then moves on to find a secondary.
+                        PrimaryComponent = DocumentManager.GetInstance().GetComponent(s) as StandardComponent;
                         continue;
                     }
-                    if (null != (StandardComponent)DocumentManager.GetInstance().GetComponent(s))
+                    StandardComponent secondaryComponent = DocumentManager.GetInstance().GetComponent(s) as StandardComponent;
+                    if (null != secondaryComponent)
                     {
-                        this.SecondaryComponentType = ((StandardComponent)DocumentManager.GetInstance().GetComponent(s)).ComponentType;
-                        this.SecondaryComponentTypeNo = ((StandardComponent)DocumentManager.GetInstance().GetComponent(s)).TypeNo;
+                        this.SecondaryComponentType = secondaryComponent.ComponentType;
+                        this.SecondaryComponentTypeNo = secondaryComponent.TypeNo;
                         break;
                     }
                 }
+
+                if (this.PrimaryComponent == null) return;
 
                 ConfigurationManager.Default.GetAvailablePorts(this.PrimaryComponent.ComponentType,
                  this.PrimaryComponent.OptionalUnitsList, this.PrimaryComponent.AccessoryList, this.PrimaryComponent.TypeNo, this.cableComponent.NetworkType,
@@ -147,11 +150,12 @@ namespace GalroRia.Drawing
                                 else
                                 {
                                     // An already-labelled port, or a clash with a used slave
-                                    // label, is overwritten with the current slave label without
-                                    // advancing i. Two ports can therefore end up with the same
-                                    // label.
+                                    // label, is given the next unused slave label and i advances.
+                                    while (this.ArrayListForDefaultValue.Contains(sColour + i.ToString()))
+                                        i++;
                                     primaryport.MasterSlave = sColour + i.ToString();
                                     this.ArrayListForDefaultValue.Add(primaryport.MasterSlave);
+                                    i++;
                                 }
                                 break;
                             }
