@@ -151,9 +151,9 @@ namespace GalroRia
         /// <summary>
         /// returns true or false if IsClipBoardused or not .
         /// </summary>
-        public bool IsClipBoardEmpty
+        public bool IsClipBoardUsed
         {
-            // Despite its name this returns true when a file name is held.
+            // True when a file name is held.
             get { return FileName != string.Empty; }
         }
     }

@@ -190,9 +190,8 @@ namespace GalroRia
                         }
                         break;
                     
-                    // The program file window uses its own file clipboard. Paste follows
-                    // IsClipBoardEmpty as given, and Delete needs a program file attached to a
-                    // component.
+                    // The program file window uses its own file clipboard. Paste needs a file on
+                    // it, and Delete needs a program file attached to a component.
                     case Application_State.ProgramFileManagerWindowSelected:
                         {
                             menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnCut"].Enabled = false;                            
@@ -201,7 +200,7 @@ namespace GalroRia
                             menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnClearSysConfig"].Enabled = false;
                             menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnCopy"].Enabled = WCFManager.GetInstance().IsProgramFileSelected();                            
                             
-                            menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnPaste"].Enabled = FileClipBoard.Default.IsClipBoardEmpty;
+                            menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnPaste"].Enabled = FileClipBoard.Default.IsClipBoardUsed;
                             menubar.Items["mnuBtnEdit"].SubItems["mnuEditBtnDelete"].Enabled = WCFManager.GetInstance().IsProgramFileAttachedWithComponent();
                         }
                         break;

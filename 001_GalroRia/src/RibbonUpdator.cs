@@ -211,7 +211,7 @@ namespace GalroRia
                         // drawing components, so they consult the file selection instead of the
                         // drawing.
                         mainForm.mnuEditBtnCopy .Enabled = WCFManager.GetInstance().IsStandardProgramFileSelected();
-                        mainForm.mnuEditBtnPaste .Enabled = FileClipBoard.Default.IsClipBoardEmpty;
+                        mainForm.mnuEditBtnPaste .Enabled = FileClipBoard.Default.IsClipBoardUsed;
                         mainForm.btnUndo .Enabled = UndoRedoManager.Default.MenuUndo;
                         mainForm.btnRedo .Enabled = UndoRedoManager.Default.MenuRedo ;
 

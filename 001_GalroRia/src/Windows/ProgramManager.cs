@@ -434,9 +434,8 @@ namespace GalroRia.Windows
                                     // depends on the menu's item order.
                                     ContextMenu.Items[0].Enabled = !WCFManager.GetInstance().IsProgramFileAttachedWithComponent();
                                     ContextMenu.Items[2].Enabled = WCFManager.GetInstance().IsStandardProgramFileSelected();
-                                    // Enabled while the clipboard is empty, exactly as
-                                    // IsClipBoardEmpty reads.
-                                    ContextMenu.Items[3].Enabled = FileClipBoard.Default.IsClipBoardEmpty;
+                                    // Enabled while the clipboard holds a file.
+                                    ContextMenu.Items[3].Enabled = FileClipBoard.Default.IsClipBoardUsed;
                                     ContextMenu.Items[5].Enabled = false;
                                     ContextMenu.Items[6].Enabled = WCFManager.GetInstance().IsStandardProgramFileSelected() && CommunicationManager.CommunicationManager.Default.IsProgramFileOpend(documentManager.ActiveDocument.GetWorkingFolder() + "\\" + SelectedNode.Tag.ToString());
 
