@@ -107,14 +107,14 @@ namespace GalroRia
 
 					// Only a PLC whose program file name changed in the dialog reaches this
 					// search; the snapshot's name is compared with the edited one.
-					if (((StandardComponent)component).ComponentType.Equals("PLC") && !string.IsNullOrEmpty(((Component)((StandardComponent)component)).ProgramFileName) &&
+					if (((StandardComponent)component).ComponentType.Equals("PLC") && !string.IsNullOrEmpty(component.ProgramFileName) &&
 						!state.ProgramFileName.Equals(component.ProgramFileName))
 					{
 						bool bIsHG = false;
 						// Each port's cable is followed to find an attached HG component that
 						// already has a program file in the working folder, and that component's
 						// project setting is refreshed.
-						foreach (Port port in ((Component)((StandardComponent)component)).Ports)
+						foreach (Port port in ((Component)component).Ports)
 						{
 							if (!string.IsNullOrEmpty(port.CableComponentName))
 							{
@@ -130,10 +130,10 @@ namespace GalroRia
 												componentName);
 
 											if (standardComponent.ComponentType.Equals("HG") && System.IO.File.Exists(
-												DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder() + "\\" + ((Component)standardComponent).ProgramFileName))
+												DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder() + "\\" + standardComponent.ProgramFileName))
 											{
 												ProjectSettingInformation projectsettingInformation =
-													ProjectManager.GetInstance().CreateProjectSetting(((Component)standardComponent).Name);
+													ProjectManager.GetInstance().CreateProjectSetting(standardComponent.Name);
 
 												CommunicationManager.CommunicationManager.Default.UpdateProjectFile(projectsettingInformation);
 
@@ -158,10 +158,10 @@ namespace GalroRia
 												componentName);
 
 											if (standardComponent.ComponentType.Equals("HG") && System.IO.File.Exists(
-												DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder() + "\\" + ((Component)standardComponent).ProgramFileName))
+												DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder() + "\\" + standardComponent.ProgramFileName))
 											{
 												ProjectSettingInformation projectsettingInformation =
-													ProjectManager.GetInstance().CreateProjectSetting(((Component)standardComponent).Name);
+													ProjectManager.GetInstance().CreateProjectSetting(standardComponent.Name);
 
 												CommunicationManager.CommunicationManager.Default.UpdateProjectFile(projectsettingInformation);
 
@@ -324,7 +324,7 @@ namespace GalroRia
 				return;
 
 			// A standard component with no program file name gets no file.
-			if (string.IsNullOrEmpty(((Component)((StandardComponent)component)).ProgramFileName))
+			if (string.IsNullOrEmpty(component.ProgramFileName))
 				return;
 
 			WCFManager wcfManager = WCFManager.GetInstance();

@@ -191,9 +191,7 @@ namespace GalroRia.ConfigurationManagement
                     // Each entry must also implement IXMLSerialize; the cast throws otherwise.
                     foreach (KeyValuePair<string, IProperty> item in this.Units)
                     {
-                        XMLNode unitNode = new XMLNode();
-                        unitNode = ((IXMLSerialize)item.Value).CreateXMLStructure();
-                        unitNodes.AddNode(unitNode);
+                        unitNodes.AddNode(((IXMLSerialize)item.Value).CreateXMLStructure());
                     }
 
                     rootNode.AddNode(unitNodes);
@@ -211,9 +209,7 @@ namespace GalroRia.ConfigurationManagement
 
                     foreach (KeyValuePair<string, IProperty> item in this.OptionalUnits)
                     {
-                        XMLNode optionalUnitNode = new XMLNode();
-                        optionalUnitNode = ((IXMLSerialize)item.Value).CreateXMLStructure();
-                        optionalUnitNodes.AddNode(optionalUnitNode);
+                        optionalUnitNodes.AddNode(((IXMLSerialize)item.Value).CreateXMLStructure());
                     }
 
                     rootNode.AddNode(optionalUnitNodes);
@@ -232,9 +228,7 @@ namespace GalroRia.ConfigurationManagement
 
                     foreach (KeyValuePair<string, IProperty> item in this.Accessories)
                     {
-                        XMLNode accessoryNode = new XMLNode();
-                        accessoryNode = ((IXMLSerialize)item.Value).CreateXMLStructure();
-                        accessoryNodes.AddNode(accessoryNode);
+                        accessoryNodes.AddNode(((IXMLSerialize)item.Value).CreateXMLStructure());
                     }
 
                     rootNode.AddNode(accessoryNodes);
@@ -252,9 +246,7 @@ namespace GalroRia.ConfigurationManagement
 
                     foreach (KeyValuePair<string, IProperty> item in this.OtherUnits)
                     {
-                        XMLNode otherUnitNode = new XMLNode();
-                        otherUnitNode = ((IXMLSerialize)item.Value).CreateXMLStructure();
-                        otherUnitNodes.AddNode(otherUnitNode);
+                        otherUnitNodes.AddNode(((IXMLSerialize)item.Value).CreateXMLStructure());
                     }
 
                     rootNode.AddNode(otherUnitNodes);

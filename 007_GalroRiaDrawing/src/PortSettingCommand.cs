@@ -123,7 +123,7 @@ namespace GalroRia.Drawing
                             // branch ends in break. The master label goes to the first component
                             // whose port matches. After that, each later component gets the next
                             // unused slave number.
-                            foreach (Port primaryport in ((GalroRia.Data.Component)((StandardComponent)component)).Ports)
+                            foreach (Port primaryport in ((StandardComponent)component).Ports)
                             {
                                 if (!this.ArrayListForDefaultValue.Contains(mColour))
                                 {

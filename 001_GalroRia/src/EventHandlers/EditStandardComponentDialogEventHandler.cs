@@ -1493,7 +1493,7 @@ namespace GalroRia.EventHandlers
                 // Each press of OK clones the component again, so validation always runs on a
                 // fresh copy. The real component is written only after validation and the program
                 // file checks have passed.
-                this.ValidateStandardComponent = (StandardComponent)((StandardComponent)this.selectedComponent).Clone();
+                this.ValidateStandardComponent = (StandardComponent)this.selectedComponent.Clone();
                 // This first pass fills the clone. Here incrementCounter is true, so units and
                 // accessories added in this dialog get names from ouCounter and accCounter. The
                 // later pass that writes the real component uses the clone counters.
@@ -1501,7 +1501,7 @@ namespace GalroRia.EventHandlers
                 // The clone checks its program file name only when the combo text is not one of
                 // the listed program files (SelectedIndex -1). Entries picked from the list count
                 // as already known.
-                this.ValidateStandardComponent.validateProgramFileName = ((this.componentPropertiesDialog.ProgramFileName.SelectedIndex == -1) ? true : false);
+                this.ValidateStandardComponent.validateProgramFileName = this.componentPropertiesDialog.ProgramFileName.SelectedIndex == -1;
                 this.ValidateStandardComponent.oldName = this.selectedComponent.Name;
                 IError error = this.ValidateStandardComponent.Validate();
 
@@ -1656,7 +1656,7 @@ namespace GalroRia.EventHandlers
                         appType = 1;
                     }
 
-                    bool copyFile = appType != 0 ? true : false;
+                    bool copyFile = appType != 0;
                     bool fileCopied = false;
                     if (!string.IsNullOrEmpty(this.ValidateStandardComponent.ProgramFileName))
                     {
@@ -1804,8 +1804,7 @@ namespace GalroRia.EventHandlers
                 }
             }
 
-            List<IComponent> lstOu = new List<IComponent>();
-            lstOu = UpdateOuAnAccListSequence(validateStandardComponent.OptionalUnits, this.componentPropertiesDialog.lstOptionalUnit.Items);
+            List<IComponent> lstOu = UpdateOuAnAccListSequence(validateStandardComponent.OptionalUnits, this.componentPropertiesDialog.lstOptionalUnit.Items);
             // An empty result keeps the current list. This is why EditComponent clears emptied
             // lists itself.
             if (lstOu.Count > 0)
@@ -1848,8 +1847,7 @@ namespace GalroRia.EventHandlers
                 }
             }
 
-            List<IComponent> lstAcc = new List<IComponent>();
-            lstAcc = UpdateOuAnAccListSequence(validateStandardComponent.Accessories, this.componentPropertiesDialog.lstAccessory.Items);
+            List<IComponent> lstAcc = UpdateOuAnAccListSequence(validateStandardComponent.Accessories, this.componentPropertiesDialog.lstAccessory.Items);
             if (lstAcc.Count > 0)
             {
                 validateStandardComponent.Accessories = lstAcc;
