@@ -280,7 +280,7 @@ namespace GalroRia.Tests
             main.Size = new Size(1000, 700);
             MainWindow.Click(main, "btnInfoWindow");
             Timer t = MainWindow.Field<Timer>(main, "backupTimer");
-            t.Interval = 50;
+            t.Interval = 1000;
             string backup = DocumentManager.GetInstance().ActiveDocument.GetBackUpWorkingFile();
             for (DateTime end = DateTime.Now.AddSeconds(10); !File.Exists(backup) && DateTime.Now < end; )
                 Application.DoEvents();
