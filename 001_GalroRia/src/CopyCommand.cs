@@ -31,7 +31,9 @@ namespace GalroRia
         /// <param name="components"></param>
         public void SetState(DataComponents<IComponent> components)
         {
-            this.state = components;
+            // A copy of the selection, so clearing its port data leaves the drawn components as
+            // they are.
+            this.state = components.clone();
         }
 
         /// <summary>
@@ -71,15 +73,14 @@ namespace GalroRia
                     //from the Port. i.e. clear the port data.
                     foreach (IComponent comp in state.List)
                     {
-                        // Port data is cleared on the selected components themselves, not on
-                        // copies. This happens before they are placed on the clipboard.
+                        // Port data is cleared on the copies taken in SetState, before they are
+                        // placed on the clipboard.
                         if (comp is StandardComponent)
                         {
                             ((StandardComponent)comp).ClearPortData();
                         }
                     }
-                    // The clipboard holds a reference to the same DataComponents instance that was
-                    // given to SetState.
+                    // The clipboard holds the copies taken in SetState.
                     UndoRedoManager.Default.ClipBoard.Data = state;
                                     
 

@@ -341,7 +341,10 @@ using GalroRia.Common.Types;
                 }
                 catch (Exception exception)
                 {
+                    // The failure goes on to CreateProjectSetting, so no setting is handed out
+                    // without this port's network settings or slaves.
                     Logger.Default.Log(WCFLogLevel.ERROR, exception.Message);
+                    throw;
                 }
             }
         }

@@ -37,13 +37,14 @@ namespace GalroRia
             string versionApp = CommunicationManager.CommunicationManager.Default.GetAppName(programFile, component.TypeNo);
             if (string.IsNullOrEmpty(versionApp))
                 return;            
-            string extension = Path.GetExtension(programFile);
+            // A missing extension becomes "NULL", as in CreateExtension, so Replace gets a search
+            // string and the tag file gets the name CreateTagFile gave it.
+            string extension = string.IsNullOrEmpty(Path.GetExtension(programFile)) ? "NULL" : Path.GetExtension(programFile);
             // Strings are immutable and this result is discarded, so the line has no effect; the
             // next line does the real strip.
             programFile.Replace(extension, string.Empty);
             // Replace removes every occurrence of the extension text, not only the suffix. For
-            // "a.pjw" the result is "a.tag"; for "x.pjw.pjw" it is "x.tag". An empty extension
-            // would make Replace throw.
+            // "a.pjw" the result is "a.tag"; for "x.pjw.pjw" it is "x.tag".
             string tagFile = programFile.Replace(extension, string.Empty) + ".tag";
             // The trimmed string is discarded, so tagFile keeps any surrounding spaces.
             tagFile.Trim();
@@ -172,7 +173,9 @@ namespace GalroRia
                 List<ProgramFile> programFileList = new List<ProgramFile>();
                 List<MainPortInformation> ports = ProjectSettingData.PortInfo;
                 string hostPlcName = string.Empty;
-                string primaryTagFileName = programFileName;
+                // Only the file name, so the tag files lie in the working folder even when the
+                // panel's program file name holds a folder.
+                string primaryTagFileName = Path.GetFileName(programFileName);
                 foreach (MainPortInformation port in ports)
                 {
                     List<SlaveInformation> alldevices = port.SlavesInfo;

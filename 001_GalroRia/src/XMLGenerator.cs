@@ -80,8 +80,8 @@ namespace GalroRia
         }
 
         /// <summary>
-        /// Any failure is caught and written to the console only, so the caller never learns
-        /// whether the output file was produced.
+        /// Any failure is written to the console and passed on to the caller, so no unfinished
+        /// file is taken for the BOM.
         /// </summary>
         private void Transform(string sXmlPath,  string sXslPath, string FilePath)
         {
@@ -102,6 +102,7 @@ namespace GalroRia
             catch (Exception e)
             {
                 Console.WriteLine("Exception: {0}", e.ToString());
+                throw;
             }
         }
     }

@@ -60,10 +60,11 @@ namespace GalroRia.Common
             }
             catch (Exception)
             {
+                childNode = Nodes[nodeName];
             }
 
-            // On a duplicate key Add throws and the new node is not attached, yet it is still
-            // returned. Anything later added to it is not reachable from this node.
+            // On a duplicate key the node already under that key is returned, so what is later
+            // added to it stays in the tree.
             return childNode;
         }
 
@@ -78,6 +79,7 @@ namespace GalroRia.Common
             }
             catch (Exception)
             {
+                childNode = Nodes[key];
             }
 
             return childNode;

@@ -270,12 +270,13 @@ namespace GalroRia.ConfigurationManagement
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
         /// <summary>
         /// Loading adds to the existing dictionaries. A TypeNo that is already present makes Add
-        /// throw, and the catch then skips every group after it.
+        /// throw, and the exception is passed on to the caller, ending the load.
         /// </summary>
         public void DeSerialize(XMLNode rootNode)
         {
@@ -354,6 +355,7 @@ namespace GalroRia.ConfigurationManagement
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -264,21 +264,29 @@ namespace GalroRia.ConfigurationManagement
                 rootNode.AddElement("ProgramFileType", ProgramFileType, "ProgramFileType");
                 rootNode.AddElement("Model", Model, "Model");
 
-                // The section is written only when there are two or more optional units; a single
-                // unit is not written at all.
-                if (OptionalUnits.Count > 1)
+                // The section is written when there is at least one optional unit.
+                if (OptionalUnits.Count > 0)
                 {
                     XMLNode optionalUnitNode = new XMLNode();
                     optionalUnitNode.Name = "OptionalUnits";
                     optionalUnitNode.Key = "OptionalUnits";
-                    int i = 1;
                     foreach (String optionalUnit in OptionalUnits)
                     {
-                        // Each unit is written as a flat element, but DeSerialize reads
-                        // OptionalUnits child nodes, so units written here are not read back.
-                        optionalUnitNode.AddElement(optionalUnit.Trim(), optionalUnit.Trim(),
-                        optionalUnit.Trim() + i.ToString());
-                        i++;
+                        // Each unit is a child node keyed by its type number, holding its
+                        // information as the catalogue does, which is what DeSerialize reads.
+                        XMLNode unitNode = new XMLNode();
+                        unitNode.Name = "OptionalUnit";
+                        unitNode.Key = optionalUnit.Trim();
+                        OptionalUnitInformation information;
+                        if (optionalUnitInformations.TryGetValue(optionalUnit, out information))
+                        {
+                            unitNode.AddElement("MaxUnit", information.MaxUnit.ToString(), "MaxUnit");
+                            unitNode.AddElement("ComponentPos", information.ComponentPosition.X + "," + information.ComponentPosition.Y, "ComponentPos");
+                            unitNode.AddElement("OptionalUnitPos", information.OptionalUnitPosition.X + "," + information.OptionalUnitPosition.Y, "OptionalUnitPos");
+                            unitNode.AddElement("Docking", information.Docking.ToString(), "Docking");
+                            unitNode.AddElement("Dock", information.Dock, "Dock");
+                        }
+                        optionalUnitNode.AddNode(unitNode);
                     }
                     rootNode.AddNode(optionalUnitNode);
                 }

@@ -642,9 +642,13 @@ namespace GalroRia.ConfigurationManagement
                     // empty object made at the start.
                     cAvailablerPort.SecondaryComponent.TryGetValue("Unknown", out sAvailablePort);
                 }
-                // to validate the available ports.
+                // to validate the available ports. The rules change a copy, so the loaded
+                // settings keep every port for later lookups.
                 if (Rules != null)
+                {
+                    AvailablePorts = AvailablePorts.Clone();
                     Validate(OptionalUnits, Accessories, ComponentTypeNo, ref AvailablePorts, Rules);
+                }
             }
             catch (Exception)
             {

@@ -251,12 +251,16 @@ namespace GalroRia.ConfigurationManager
 
         public void RenameSection(string OldSection, string NewSection)
         {
+            // Upper-cased like every section name, so GetValue and SetValue find it.
+            NewSection = NewSection.ToUpper();
             if (!Sections.ContainsKey(OldSection) || Sections.ContainsKey(NewSection))
                 return;
 
-            // Only the dictionary key changes. The Section object is moved as it is.
+            // The Section object is moved under the new key and takes the new name, which Write
+            // puts in its header.
             Section sect = Sections[OldSection];
             Sections.Remove(OldSection);
+            sect.Name = NewSection;
             Sections.Add(NewSection, sect);
         }
 

@@ -513,11 +513,13 @@ namespace GalroRia.Data
             }
             catch (Exception ex)
             {                
+                throw;
             }            
         }
 
         /// <summary>
         /// Reads what CreateXMLStructure writes, then takes the unit's property from the catalogue.
+        /// A node it cannot read is logged and the exception passed on to the caller.
         /// </summary>
         /// <param name="xmlNode">component node.</param>
         public override void DeSerialize(XMLNode xmlNode)
@@ -567,6 +569,7 @@ namespace GalroRia.Data
             catch (Exception ex)
             {
                 Logger.Default.Log(ex);
+                throw;
             }
         }
 

@@ -62,7 +62,8 @@ namespace GalroRia.Data
             try
             {
                 // The command is pushed onto redo before Undo runs and popped only after it
-                // succeeds. If Undo throws, the command stays on both stacks.
+                // succeeds. If Undo throws, the catch takes it off redo again, so it stays on undo
+                // alone.
                 ICommand command = UndoStack.Peek();
                 RedoStack.Push(command);
                 command.Undo();
@@ -70,6 +71,7 @@ namespace GalroRia.Data
             }
             catch(Exception ex)
             {
+                RedoStack.Pop();
                 Logger.Default.Log(ex);
             }
 
@@ -82,7 +84,8 @@ namespace GalroRia.Data
             { return; }
             try
             {
-                // Same ordering as Undo: if Redo throws, the command stays on both stacks.
+                // Same ordering as Undo, so the command is on top of undo while Redo runs, where
+                // GetPreviousState finds it. If Redo throws, it stays on redo alone.
                 ICommand command = RedoStack.Peek();
                 UndoStack.Push(command);
                 command.Redo();
@@ -90,6 +93,7 @@ namespace GalroRia.Data
             }
             catch(Exception ex)
             {
+                UndoStack.Pop();
                 Logger.Default.Log(ex);
             }
         }

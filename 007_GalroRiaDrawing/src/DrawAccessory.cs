@@ -947,8 +947,10 @@ namespace GalroRia.Drawing
         /// <param name="component"></param>
         public override void SetViewState(IComponent component)
         {      
-            // Only the base coordinates and the data are taken over, and rectangle is left as it
-            // is. Ports are always rebuilt, unlike in SetComponent.
+            // The rectangle takes the stored position with the base coordinates and the data.
+            // Ports are always rebuilt, unlike in SetComponent.
+            rectangle.X = component.StartXCoordinate;
+            rectangle.Y = component.StartYCoordinate;
             base.StartXCoordinate = component.StartXCoordinate;
             base.StartYCoordinate = component.StartYCoordinate;
             base.EndXCoordinate = component.EndXCoordinate;

@@ -771,11 +771,13 @@ namespace GalroRia.Drawing
         }
 
         /// <summary>
-        /// Restores the stored view. Width and Height go through Resize only, and the ports are
-        /// always rebuilt.
+        /// Restores the stored view. The rectangle takes the stored position, Width and Height go
+        /// through Resize only, and the ports are always rebuilt.
         /// </summary>
         public override void SetViewState(IComponent component)
         {
+                this.rectangle.X = component.StartXCoordinate;
+                this.rectangle.Y = component.StartYCoordinate;
                 this.StartXCoordinate = component.StartXCoordinate;
                 this.StartYCoordinate = component.StartYCoordinate;
                 this.EndXCoordinate = component.EndXCoordinate;

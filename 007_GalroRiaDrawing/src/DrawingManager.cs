@@ -315,6 +315,8 @@ namespace GalroRia.Drawing
             this.DrawingPanel = drawingpanel;
             // The hatched white brush gives the dashed look of the rubber band outline.
             pen = new Pen(HBrush, 1);
+            // The component images are taken from the image list, as from the side bar's.
+            this.ComponentList = new SideBar { ImagesMedium = imagelist };
             DrawingPanel.AllowDrop = true;
             DrawingPanel.BackColor = System.Drawing.Color.White;
 
@@ -331,6 +333,7 @@ namespace GalroRia.Drawing
             DrawingPanel.MouseUp += new MouseEventHandler(OnMouseUp);
             DrawingPanel.MouseMove += new MouseEventHandler(OnMouseMove);
             DrawingPanel.KeyDown += new KeyEventHandler(OnKeyDown);
+            DrawingPanel.KeyUp += new KeyEventHandler(OnKeyUp);
             DrawingPanel.Resize += new EventHandler(DrawingPan_Resize);
 
 
@@ -1056,11 +1059,19 @@ namespace GalroRia.Drawing
             }
 
 
-            // With several items selected, a release over one of them returns here, before the
-            // move and port commands below are committed.
+            // With several items selected, a release over one of them keeps the selection and
+            // returns here; a group move made by the drag is committed first.
             if (SelectedComponents.Count > 1)
                 if (IsSomeComponentHit(tempPoint))
+                {
+                    if (StartMove)
+                    {
+                        MoveCmd.SetComponent(Components.SelectedAttachedComponents);
+                        UndoRedoManager.Default.AddCommand(MoveCmd);
+                        StartMove = false;
+                    }
                     return;
+                }
 
 
             // A right button release only snaps. It skips selection changes so the context menu
@@ -1320,6 +1331,8 @@ namespace GalroRia.Drawing
                     else
                     {
                         DrawingPanel.Cursor = Cursors.SizeAll;
+                        // As for one item, the undo snapshot is taken before the first Shift.
+                        CreateMoveCommand();
                         Point offset = new Point(tempPoint.X - refp.X, tempPoint.Y - refp.Y);
 
                         for (int i = 0; i < SelectedComponents.Count; i++)
@@ -1599,6 +1612,8 @@ namespace GalroRia.Drawing
                                 if (attchedComponent == null)
                                 {
                                     ((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents.Remove(str);
+                                    count--;
+                                    k--;
                                 }
 
                             }
@@ -1606,6 +1621,8 @@ namespace GalroRia.Drawing
                             {
                                 Logger.Default.Log(WCFLogLevel.WARN, e.ToString());
                                 ((CableComponent)muticablecomponent.SlaveComponents[j]).AttachedComponents.Remove(str);
+                                count--;
+                                k--;
                             }
                             if (attchedComponent is StandardComponent)
                             {
@@ -1787,9 +1804,10 @@ namespace GalroRia.Drawing
                             if (attchedComponent == null)
                             {
                                 cablecomponent.AttachedComponents.Remove(str);
-                                // count is lowered because the list shrank, but j is not lowered,
-                                // so the entry after a removed one is skipped this pass.
+                                // count and j are lowered because the list shrank, so the entry
+                                // after a removed one is read next.
                                 count--;
+                                j--;
                             }
 
                         }
@@ -1797,6 +1815,8 @@ namespace GalroRia.Drawing
                         {
                             Logger.Default.Log(WCFLogLevel.WARN, e.ToString());
                             cablecomponent.AttachedComponents.Remove(str);
+                            count--;
+                            j--;
                         }
                         if (attchedComponent is StandardComponent)
                             for (int k = 0; k < Components.Count; k++)
@@ -1973,9 +1993,9 @@ namespace GalroRia.Drawing
                     if (iamgename != string.Empty && System.IO.File.Exists(iamgename))
                     {
                         // The picture is read through a stream that is then closed, so the file is
-                        // not kept locked.
+                        // not kept locked; the bitmap is a copy that does not need the stream.
                         System.IO.StreamReader streamReader = new System.IO.StreamReader(iamgename);
-                        Bitmap bitmap = (Bitmap)System.Drawing.Image.FromStream(streamReader.BaseStream);
+                        Bitmap bitmap = new Bitmap(System.Drawing.Image.FromStream(streamReader.BaseStream));
                         component.SetImage(bitmap);
                         streamReader.Close();
                     }
@@ -2359,7 +2379,10 @@ namespace GalroRia.Drawing
                     selectedEntity = Components.FindComponent(component.Name);
                 }
 
-                
+                // No view has the name after the undo of a rename; the full update that
+                // DocumentManager.UpdateComponent sends next draws the component anew.
+                if (selectedEntity == null)
+                    return;
 
                 if ((component is MultiCableComponent) || (component is CableComponent))
                 {

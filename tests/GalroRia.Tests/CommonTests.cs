@@ -53,6 +53,8 @@ namespace GalroRia.Tests
             plc.AddNode("Ports").AddElement("Port", "80");
             root.AddNode(plc);
             root.AddNode("ProgramFiles").AddElement("File", "a.pjw");
+            // a child added again under a name it has already goes to the node in the tree
+            root.AddNode("ProgramFiles").AddElement("Other", "b.pjw");
 
             XMLNode back = new XMLNode();
             back.DeSerialize(root.Serialize());
@@ -64,6 +66,7 @@ namespace GalroRia.Tests
             Assert.Equal("PLC1", keyed.FindElement("Name").ElementValue);
             Assert.Equal("80", keyed.FindNode("Ports").FindElement("Port").ElementValue);
             Assert.Equal("a.pjw", back.FindNode("ProgramFiles").FindElement("File").ElementValue);
+            Assert.Equal("b.pjw", back.FindNode("ProgramFiles").FindElement("Other").ElementValue);
             Assert.Equal(2, back.Nodes.Count);
         }
 

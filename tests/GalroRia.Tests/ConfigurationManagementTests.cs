@@ -94,6 +94,10 @@ namespace GalroRia.Tests
             Assert.Equal(7, input.MaxUnit);
             Assert.True(input.Docking);
             Assert.Equal(new System.Drawing.Point(90, 0), input.ComponentPosition);
+            ComponentProperty written = new ComponentProperty();
+            written.DeSerialize(cpu.Serialize());
+            Assert.Equal(cpu.OptionalUnits, written.OptionalUnits);
+            Assert.Equal(new System.Drawing.Point(90, 0), written.OptionalUnitInformations["FC4A-N16B1"].ComponentPosition);
             Assert.Equal("TOP", cpu.AccessoryProperty["FC4A-PC1"].Dock);
             Assert.Equal(40.0, ((OptionalUnitProperty)plc.OptionalUnits["FC4A-N16B1"]).CurrentFlow);
             Assert.Equal("Communication adapter", plc.Accessories["FC4A-PC1"].UnitProperties["Name"]);
@@ -129,6 +133,10 @@ namespace GalroRia.Tests
             Assert.Equal("Port 1", ports.DefaultPort);
             ConfigurationManager.Default.GetAvailablePorts("PLC", new List<string>(), new List<string> { "FC4A-PC1" }, "FC5A-D16RK1", "Serial", "HG", "HG2G-5FT22TF", out ports);
             Assert.Equal(new[] { "Port 1", "Port 2" }, ports.AvailablePorts);
+            // a later lookup leaves the ports given out before as they were
+            PortsAvailable withAccessory = ports;
+            ConfigurationManager.Default.GetAvailablePorts("PLC", new List<string>(), new List<string>(), "FC5A-D16RK1", "Serial", "HG", "HG2G-5FT22TF", out ports);
+            Assert.Equal(new[] { "Port 1", "Port 2" }, withAccessory.AvailablePorts);
             ConfigurationManager.Default.GetAvailablePorts("Robot", null, null, "R-1", "Serial", "HG", "HG2G-5FT22TF", out ports);
             Assert.Empty(ports.AvailablePorts);
         }
@@ -161,6 +169,10 @@ namespace GalroRia.Tests
                 // MISSING comes first and is passed over; the unreadable BROKEN file ends the load.
                 Assert.Throws<NullReferenceException>(() => ConfigurationManager.Default.LoadConfigurationData());
                 Assert.False(ConfigurationManager.Default.StandardComponentProperties.ContainsKey("MISSING"));
+                // so does a catalogue that lists one type number twice
+                XmlDocument twice = new XmlDocument();
+                twice.LoadXml("<Root><Units><SearchTitle>T</SearchTitle><NoOfProperties>0</NoOfProperties><Unit ID=\"1\"><TypeNo>T-1</TypeNo></Unit><Unit ID=\"2\"><TypeNo>T-1</TypeNo></Unit></Units></Root>");
+                Assert.Throws<ArgumentException>(() => new ComponentProperties().DeSerialize(twice));
             }
             finally
             {

@@ -43,6 +43,11 @@ namespace GalroRia.Tests
             Assert.True(again.Read());
             Assert.Equal(1024, again.GetValue("LAYOUT", "HEIGHT", 0));
             Assert.Null(again.GetSection("NOSECTION"));
+            // a renamed section is found and written under its new name
+            again.RenameSection("LOWER", "Renamed");
+            Assert.Equal("kept", again.GetValue("RENAMED", "KEY", "d"));
+            again.Write();
+            Assert.Contains("[RENAMED]", File.ReadAllText(again.Name));
         }
 
         [Fact]

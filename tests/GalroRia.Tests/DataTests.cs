@@ -94,6 +94,9 @@ namespace GalroRia.Tests
             Assert.Equal(new[] { plc.Name, hg.Name }, ((CableComponent)document.GetComponent(cable.Name)).AttachedComponents.Cast<string>());
             Assert.Equal(19200L, ((CableComponent)document.GetComponent(cable.Name)).CommunicationSettings.BaudRate);
             Assert.Equal("Line 1\nLine 2", ((TextComponent)document.GetComponent(text.Name)).Text);
+            // a controller that cannot be read fails the read instead of coming back half empty
+            string unreadable = document.systemConfiguration.Serialize().Replace("<TypeNo>FC5A-D16RK1</TypeNo>", "");
+            Assert.ThrowsAny<Exception>(() => new SystemConfiguration().DeSerialize(unreadable));
 
             ArrayList bom;
             string name;
@@ -186,6 +189,16 @@ namespace GalroRia.Tests
             UndoRedoManager.Default.Redo();
             Assert.Equal(new[] { text.Name }, Serialized().Keys);
             Assert.False(UndoRedoManager.Default.MenuRedo);
+
+            // an undo or redo that fails leaves its command where it was
+            UndoRedoManager.Default.AddCommand(new FailingCommand(true));
+            UndoRedoManager.Default.Undo();
+            Assert.True(UndoRedoManager.Default.MenuUndo && !UndoRedoManager.Default.MenuRedo);
+            UndoRedoManager.Default.Clear();
+            UndoRedoManager.Default.AddCommand(new FailingCommand(false));
+            UndoRedoManager.Default.Undo();
+            UndoRedoManager.Default.Redo();
+            Assert.True(!UndoRedoManager.Default.MenuUndo && UndoRedoManager.Default.MenuRedo);
             documentManager.CloseDocumentWithoutSave();
         }
 
@@ -210,6 +223,27 @@ namespace GalroRia.Tests
             Assert.Equal(plc.Ports[0].FixedLocation, copy.Ports[0].FixedLocation);
             Assert.NotEqual("Cable", plc.Ports[0].CableComponentName);
             documentManager.CloseDocumentWithoutSave();
+        }
+
+        /// <summary>
+        /// A command whose Redo fails, and its Undo too when failUndo.
+        /// </summary>
+        class FailingCommand : ICommand
+        {
+            readonly bool failUndo;
+
+            public FailingCommand(bool failUndo)
+            {
+                this.failUndo = failUndo;
+            }
+
+            public void SetState(IComponent state) { }
+            public void SetState(IPort port) { }
+            public void SetState(DataComponents<IComponent> components) { }
+            public object GetState() { return null; }
+            public void Execute() { }
+            public void Redo() { throw new InvalidOperationException(); }
+            public void Undo() { if (failUndo) throw new InvalidOperationException(); }
         }
 
         /// <summary>

@@ -61,6 +61,11 @@ namespace GalroRia.Tests
                 OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, up.X, up.Y, 0));
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, up.X, up.Y, 0));
             }
+
+            public void Hover(Point at)
+            {
+                OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0));
+            }
         }
 
         readonly Site site;
@@ -155,6 +160,34 @@ namespace GalroRia.Tests
 
             Assert.Equal(new Point(100, 100), Unit("PLC").GetRect().Location);
             Assert.Equal(start, Cable(0).From.Point);
+            Assert.Contains(Cable(0), Unit("PLC").AttachedComponents);
+        }
+
+        [Fact]
+        public void GroupMovedTogetherIsUndoneTogether()
+        {
+            Drop("PLC", 100, 100);
+            Drop("HG", 400, 100);
+            site.Mouse(new Point(50, 50), new Point(700, 400));
+            site.Hover(new Point(140, 130));
+
+            site.Mouse(new Point(140, 130), new Point(190, 160));
+            Assert.Equal(new Point(450, 130), Unit("HG").GetRect().Location);
+
+            UndoRedoManager.Default.Undo();
+            Assert.Equal(new Point(100, 100), Unit("PLC").GetRect().Location);
+            Assert.Equal(new Point(400, 100), Unit("HG").GetRect().Location);
+        }
+
+        [Fact]
+        public void CableListingAComponentNoLongerThereKeepsTheOthersAttached()
+        {
+            DrawStraightCable cable = Connect();
+            ((CableComponent)cable.GetComponent()).AttachedComponents.Insert(0, "Gone");
+
+            documentManager.NotifyObservers();
+
+            Assert.Equal(new[] { Unit("PLC").GetComponent().Name, Unit("HG").GetComponent().Name }, ((CableComponent)Cable(0).GetComponent()).AttachedComponents.Cast<string>());
             Assert.Contains(Cable(0), Unit("PLC").AttachedComponents);
         }
 

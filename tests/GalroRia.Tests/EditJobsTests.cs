@@ -138,6 +138,8 @@ namespace GalroRia.Tests
             Click(main, "btnRedo");
             r[1] += " " + undone + "/" + Names();
 
+            // the undo of the rename draws the PLC anew, so it is clicked again
+            Mouse(new Point(110, 110), new Point(110, 110));
             Click(main, "mnuSysBtnEditProgramFile");
             CommunicationManager.CommunicationManager.Default.ProgramFileList.Values.First().Editor.WaitForExit();
             r.Add(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EditorStandIn.log")).Last().Replace('\\', '/').Replace(DocumentManager.GetInstance().ActiveDocument.GetWorkingFolder().Replace('\\', '/'), "<working folder>") + " " + plc.ProgramFiles.Count);
@@ -149,12 +151,20 @@ namespace GalroRia.Tests
             Mouse(new Point(300, 300), ports[1].MovingLocation);
             script.Enqueue(f =>
             {
+                // OK with no port chosen keeps the dialog open with a message
                 ComboBox port = Field<ComboBox>(f, "cmbPort");
+                port.SelectedIndex = -1;
+                Field<Button>(f, "btnOK").PerformClick();
                 port.SelectedIndex = port.Items.Count - 1;
                 Field<Button>(f, "btnOK").PerformClick();
             });
+            script.Enqueue(f => f.DialogResult = DialogResult.OK);
             Mouse(ports[0].MovingLocation, ports[0].MovingLocation, twice: true);
             r.Add(ports[0].Name + " " + ports[0].Initialized + " " + ports[0].Protocol);
+            // a copy of the PLC leaves the port of the PLC itself set
+            Mouse(new Point(110, 110), new Point(110, 110));
+            Click(main, "mnuEditBtnCopy");
+            r[3] += ", after copy " + ports[0].Name + " " + ports[0].Initialized;
 
             script.Enqueue(f =>
             {
@@ -239,7 +249,8 @@ namespace GalroRia.Tests
             Assert.Equal("Press FC5A-D16RK1 FC4A-N16B1 FC4A-PC1 Main.pjw StandardComponent1/Press", r[1]);
             Assert.Equal("Link,PictureComponent1 PictureComponent1.jpg,TextComponent1 Line 1", r[4]);
             Assert.Contains("The component name must not be blank.", r[5]);
-            Assert.Equal(9, r[5].Split(new[] { "; " }, StringSplitOptions.None).Length);
+            Assert.Contains("Invalid configuration.", r[5]);
+            Assert.Equal(10, r[5].Split(new[] { "; " }, StringSplitOptions.None).Length);
         }
 
         [Fact]
@@ -252,7 +263,7 @@ namespace GalroRia.Tests
         [Fact]
         public void DoubleClickOnAPortSetsItsPort()
         {
-            Assert.Equal("Port 2 True Maintenance", edit.Value[3]);
+            Assert.Equal("Port 2 True Maintenance, after copy Port 2 True", edit.Value[3]);
         }
     }
 }

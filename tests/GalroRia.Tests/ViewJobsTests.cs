@@ -93,6 +93,12 @@ namespace GalroRia.Tests
                 r += "|" + File.ReadAllLines(file, type == 1 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding(932))[3];
                 File.Delete(file);
             }
+            // without its stylesheet the preview says it failed and opens no file
+            string xsl = Path.Combine(Application.StartupPath, "ConfigurationData/BOM.Xsl");
+            File.Move(xsl, xsl + ".away");
+            MainWindow.Click(main, "btnPreview");
+            File.Move(xsl + ".away", xsl);
+            r += "|" + Seen();
             return r + "|" + string.Join(",", File.ReadAllLines(opened).Select(Path.GetFileName).OrderBy(f => f));
         }
 
@@ -305,7 +311,8 @@ namespace GalroRia.Tests
             Assert.StartsWith("FC5A-D16RK1\tSlim CPU module 16 I/O\t1\t", r[5]);
             Assert.StartsWith("FC5A-D16RK1,Slim CPU module 16 I/O,1,", r[6]);
             Assert.StartsWith("FC5A-D16RK1;Slim CPU module 16 I/O;1;", r[7]);
-            Assert.Equal("BOM.html,Serial_PLC_HG.html", r[8]);
+            Assert.Contains("Invalid configuration. The file cannot be saved.", r[8]);
+            Assert.Equal("BOM.html,Serial_PLC_HG.html", r[9]);
         }
     }
 }

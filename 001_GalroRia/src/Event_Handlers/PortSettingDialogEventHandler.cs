@@ -562,9 +562,8 @@ namespace GalroRia.Event_Handlers
 
                 if (this.Component is OptionalUnit)
                 {
-                    // SelectedItem is assumed to be set here. If it is null, this throws, the
-                    // catch below swallows the exception, and the dialog stays open without any
-                    // message.
+                    // SelectedItem is assumed to be set here. If it is null, this throws, and the
+                    // catch below keeps the dialog open with a message.
                     if (!WCFManager.GetInstance().ValidatePortSequence((Data.Component)this.Component, this.PortSettings.cmbPort.SelectedItem.ToString(), this.PortList.AvailablePorts))
                     {
                         WCFMessageBox.Show(ResourceManager.MultiLanguage.Default.GetMLString("PORT_NO_STARTS_0"), WCFMessageBox.BUTTON.OK, WCFMessageBox.CODE.ERROR);
@@ -613,6 +612,8 @@ namespace GalroRia.Event_Handlers
             }
             catch
             {
+                // A failure, such as no port selected, keeps the dialog open and says so.
+                WCFMessageBox.Show(ResourceManager.MultiLanguage.Default.GetMLString("INVALID_CONFIGRATION_0"), WCFMessageBox.BUTTON.OK, WCFMessageBox.CODE.ERROR);
             }
         }
 

@@ -146,6 +146,15 @@ namespace GalroRia.ConfigurationManagement.ConfigurationDataObjects.AvailablePor
             set { availablePorts = value; }
         }
 
+        /// <summary>
+        /// A copy with a list of its own, for the port rules to change.
+        /// </summary>
+        public PortsAvailable Clone()
+        {
+            PortsAvailable copy = (PortsAvailable)MemberwiseClone();
+            copy.availablePorts = new List<string>(availablePorts);
+            return copy;
+        }
 
 
 
